@@ -188,7 +188,7 @@ namespace TorleVan {
     //-------------------------------------------------------------------------
     // Activate an Emitter Sequence...
 
-    public static void Activate(int emitterID, Vector2 parentPosition, float parentAngle, float parentRad) {
+    public static void Activate(int emitterID, Vector2 parentPosition, float parentAngle, float parentRad = 0) {
 
       Vector2 position    = Vector2.Zero;
       int     liveTime    = 0;

@@ -156,7 +156,7 @@ namespace TorleVan
             ZooText.Display(spriteBatch, ZooScreen.Center, "Thanks for playing...");
 
             // draw the screenshot
-            spriteBatch.Draw(this.bufferTexture, Vector2.Zero, new Color(255, 255, 255, this.alpha));
+            spriteBatch.Draw(this.bufferTexture, Vector2.Zero, new Color(255, 255, 255, (int)this.alpha));
 
             // end drawing
             spriteBatch.End();

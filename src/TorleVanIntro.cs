@@ -45,7 +45,7 @@ namespace TorleVan {
       renderTarget = new RenderTarget2D(ZooGraphics.GraphicsDeviceManager.GraphicsDevice,
                                         ZooGraphics.GraphicsDeviceManager.GraphicsDevice.PresentationParameters.BackBufferWidth,
                                         ZooGraphics.GraphicsDeviceManager.GraphicsDevice.PresentationParameters.BackBufferHeight,
-                                        1, ZooGraphics.GraphicsDeviceManager.GraphicsDevice.PresentationParameters.BackBufferFormat);
+                                        false, ZooGraphics.GraphicsDeviceManager.GraphicsDevice.PresentationParameters.BackBufferFormat, DepthFormat.None);
     }
 
     //-------------------------------------------------------------------------
@@ -135,8 +135,8 @@ namespace TorleVan {
         renderTarget = new RenderTarget2D(ZooGraphics.GraphicsDeviceManager.GraphicsDevice,
                                               ZooGraphics.GraphicsDeviceManager.GraphicsDevice.PresentationParameters.BackBufferWidth,
                                               ZooGraphics.GraphicsDeviceManager.GraphicsDevice.PresentationParameters.BackBufferHeight,
-                                              1,
-                                              ZooGraphics.GraphicsDeviceManager.GraphicsDevice.PresentationParameters.BackBufferFormat);
+                                              false,
+                                              ZooGraphics.GraphicsDeviceManager.GraphicsDevice.PresentationParameters.BackBufferFormat, DepthFormat.None);
       }
 
       ZooGraphics.GraphicsDeviceManager.GraphicsDevice.SetRenderTarget(0, renderTarget);

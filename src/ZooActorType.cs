@@ -28,6 +28,11 @@ namespace TorleVan
         /// <summary>
         /// Physical Friendly entity. Should be used for Player PowerUps
         /// </summary>
-        Powerup
+        Powerup,
+
+        /// <summary>
+        /// Member of a group of actors. The debug overlay leaves these out.
+        /// </summary>
+        Member
     }
 }

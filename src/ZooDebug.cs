@@ -411,7 +411,7 @@ namespace TorleVan
                             // so its length shows the speed.
                             ZooVLine.Line(spriteBatch, ZooActor.ActorArray[i].Position, (ZooActor.ActorArray[i].Position + ZooActor.ActorArray[i].Velocity));
                             // Connecting line for parent offset
-                            if (ZooActor.ActorArray[i].ParentOffsetMode != ZooParentOffset.None
+                            if (ZooActor.ActorArray[i].ParentOffsetMode != ZooActorParentMode.None
                                 && ZooActor.ActorArray[i].ParentIndex != 0)
                             {
                                 ZooVLine.Anim.Colour.R = 0;

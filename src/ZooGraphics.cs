@@ -84,7 +84,7 @@ namespace TorleVan
         {
             // A single mip level with Color format, so the data array below holds exactly one
             // entry per pixel.
-            Texture2D myTexture = new Texture2D(GraphicsDeviceManager.GraphicsDevice, width, height, 1, TextureUsage.None, SurfaceFormat.Color);
+            Texture2D myTexture = new Texture2D(GraphicsDeviceManager.GraphicsDevice, width, height, false, SurfaceFormat.Color);
 
             // Width times height entries, for example 4 x 2 gives 8. A zero size gives an empty
             // array.

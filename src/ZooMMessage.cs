@@ -6,7 +6,7 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
-using XNAColor = Microsoft.Xna.Framework.Graphics.Color;
+using XNAColor = Microsoft.Xna.Framework.Color;
 
 namespace TorleVan
 {

@@ -412,10 +412,10 @@ namespace TorleVan
             }
 
             // menu effects
-            if (ZooJoypad.JoypadArray[ZooPlayer.PlayerArray[1].JoypadIndex].RStick.Force > 0.1f)
+            if (ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].RStick.Force > 0.1f)
             {
-                int x = (int)(100f * ZooJoypad.JoypadArray[ZooPlayer.PlayerArray[1].JoypadIndex].RStick.Vector.X);
-                int y = (int)(100f * ZooJoypad.JoypadArray[ZooPlayer.PlayerArray[1].JoypadIndex].RStick.Vector.Y);
+                int x = (int)(100f * ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].RStick.Vector.X);
+                int y = (int)(100f * ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].RStick.Vector.Y);
 
                 ZooScreen.BufferRectangle = new Rectangle(x, -y, ZooScreen.Size.X - x, ZooScreen.Size.Y + y);
                 ZooScreen.BufferAlpha = 255;
@@ -725,7 +725,7 @@ namespace TorleVan
             }
 
             // override
-            if ((currentMenu == MenuList.Main) && ZooJoypad.JoypadArray[ZooPlayer.PlayerArray[1].JoypadIndex].Start.IsClicked)
+            if ((currentMenu == MenuList.Main) && ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].Start.IsClicked)
             {
                 ZooGame.CurrentMode = (ZooGame.ZooGameMode)GetCurrentOption(catGameMode);
                 ZooRunState.CurrentState = ZooRunState.RunState.GameStart;
@@ -855,42 +855,42 @@ namespace TorleVan
             if (movementDelay.IsExpired)
             {
                 // Ddirection 1, 5, 7 and 3 are read here as up, down, left and right.
-                if ((ZooJoypad.JoypadArray[ZooPlayer.PlayerArray[1].JoypadIndex].LStick.Ddirection == 1) || (ZooJoypad.JoypadArray[ZooPlayer.PlayerArray[1].JoypadIndex].DpadUp.IsPressed))
+                if ((ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].LStick.Ddirection == 1) || (ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].DpadUp.IsPressed))
                 {
                     inputUp = true;
                 }
-                if ((ZooJoypad.JoypadArray[ZooPlayer.PlayerArray[1].JoypadIndex].LStick.Ddirection == 5) || (ZooJoypad.JoypadArray[ZooPlayer.PlayerArray[1].JoypadIndex].DpadDown.IsPressed))
+                if ((ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].LStick.Ddirection == 5) || (ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].DpadDown.IsPressed))
                 {
                     inputDown = true;
                 }
-                if ((ZooJoypad.JoypadArray[ZooPlayer.PlayerArray[1].JoypadIndex].LStick.Ddirection == 7) || (ZooJoypad.JoypadArray[ZooPlayer.PlayerArray[1].JoypadIndex].DpadLeft.IsPressed))
+                if ((ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].LStick.Ddirection == 7) || (ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].DpadLeft.IsPressed))
                 {
                     inputLeft = true;
                 }
-                if ((ZooJoypad.JoypadArray[ZooPlayer.PlayerArray[1].JoypadIndex].LStick.Ddirection == 3) || (ZooJoypad.JoypadArray[ZooPlayer.PlayerArray[1].JoypadIndex].DpadRight.IsPressed))
+                if ((ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].LStick.Ddirection == 3) || (ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].DpadRight.IsPressed))
                 {
                     inputRight = true;
                 }
             }
 
-            if (ZooJoypad.JoypadArray[ZooPlayer.PlayerArray[1].JoypadIndex].A.IsClicked)
+            if (ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].A.IsClicked)
             {
                 inputSelect = true;
                 // Resetting after a click stops the same press from being seen again by this or
                 // any other reader.
                 ZooJoypad.Reset();
             }
-            if (ZooJoypad.JoypadArray[ZooPlayer.PlayerArray[1].JoypadIndex].B.IsClicked || ZooJoypad.JoypadArray[ZooPlayer.PlayerArray[1].JoypadIndex].Back.IsClicked)
+            if (ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].B.IsClicked || ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].Back.IsClicked)
             {
                 inputBack = true;
                 ZooJoypad.Reset();
             }
-            if (ZooJoypad.JoypadArray[ZooPlayer.PlayerArray[1].JoypadIndex].X.IsClicked)
+            if (ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].X.IsClicked)
             {
                 inputX = true;
                 ZooJoypad.Reset();
             }
-            if (ZooJoypad.JoypadArray[ZooPlayer.PlayerArray[1].JoypadIndex].Y.IsClicked)
+            if (ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].Y.IsClicked)
             {
                 inputY = true;
                 ZooJoypad.Reset();

@@ -92,7 +92,6 @@ namespace TorleVan
 			}
 
             // With visualization off, the beat detection in Update never runs.
-            MediaPlayer.IsVisualizationEnabled = false;
             MediaPlayer.IsRepeating = false;
 			Volume = 0.9f;
 			

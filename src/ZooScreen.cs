@@ -114,8 +114,8 @@ namespace TorleVan
 			pixelFxModeCurr = PixelFxModes.Disabled;
 			
 			renderTarget = new RenderTarget2D(
-				ZooGraphics.GraphicsDeviceManager.GraphicsDevice, Size.X, Size.Y, 1,
-				ZooGraphics.GraphicsDeviceManager.GraphicsDevice.PresentationParameters.BackBufferFormat);
+				ZooGraphics.GraphicsDeviceManager.GraphicsDevice, Size.X, Size.Y, false,
+				ZooGraphics.GraphicsDeviceManager.GraphicsDevice.PresentationParameters.BackBufferFormat, DepthFormat.None);
 			
 			BackgroundClear = true;
 			BackgroundImageDisplay = false;
@@ -161,8 +161,8 @@ namespace TorleVan
 			    bufferRectangleCurr = new RectangleFloat(0, 0, Size.X, Size.Y);
 			    
 			    renderTarget = new RenderTarget2D(
-			        ZooGraphics.GraphicsDeviceManager.GraphicsDevice, Size.X, Size.Y, 1,
-			        ZooGraphics.GraphicsDeviceManager.GraphicsDevice.PresentationParameters.BackBufferFormat);
+			        ZooGraphics.GraphicsDeviceManager.GraphicsDevice, Size.X, Size.Y, false,
+			        ZooGraphics.GraphicsDeviceManager.GraphicsDevice.PresentationParameters.BackBufferFormat, DepthFormat.None);
 			}
 		} // ScreenSize
 
