@@ -117,10 +117,12 @@ namespace TorleVan
             }
 
             ZooPlayer.GameStart();
-            // Classic gives three lives; every other mode one life and its energy.
+            // Classic gives three lives and the classic gun (weapon 0); every other mode one life
+            // and its energy.
             if (CurrentMode == ZooGameMode.ClassicAsteroids)
             {
                 ZooPlayer.PlayerArray[1].Lives = 3;
+                ZooPlayer.PlayerArray[1].Weapon = 0;
             }
 
             HiScorePosition = -999;
@@ -174,7 +176,8 @@ namespace TorleVan
             // levels: classic moves on when a wave is cleared, the others every minute
             if (CurrentMode == ZooGameMode.ClassicAsteroids)
             {
-                if (ZooActor.EntityQty == 0)
+                // The entity list is only rebuilt while some actor lives.
+                if (ZooActor.ActorQty == 0 || ZooActor.EntityQty == 0)
                 {
                     if (waveOut)
                     {

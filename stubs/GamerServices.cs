@@ -15,7 +15,12 @@ namespace Microsoft.Xna.Framework.GamerServices
 
     public enum MessageBoxIcon { None, Alert, Error, Warning }
 
-    /// <summary>Keeps the game, so profiles can make their gamer picture on its device.</summary>
+    /// <summary>
+    /// Keeps the game, so profiles can make their gamer picture on its device. XNA let a program
+    /// start a new Game once the last was disposed (Program.cs's crash screen); MonoGame DesktopGL
+    /// would then delete the old game's GL context, whose window is gone, and crash (MonoGame
+    /// issue 7353), so that leftover context is forgotten when the game is disposed.
+    /// </summary>
     public class GamerServicesComponent : GameComponent
     {
         internal static Game CurrentGame;
@@ -23,6 +28,8 @@ namespace Microsoft.Xna.Framework.GamerServices
         public GamerServicesComponent(Game game) : base(game)
         {
             CurrentGame = game;
+            game.Disposed += (sender, e) =>
+                ((System.Collections.IList)typeof(GraphicsDevice).GetField("_disposeContexts", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Clear();
         }
     }
 
