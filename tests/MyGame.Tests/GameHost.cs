@@ -136,6 +136,9 @@ namespace MyGame.Tests
             return ZooPlayer.PlayerArray[1];
         }
 
+        /// <summary>The menu on show.</summary>
+        public static ZooMenu.MenuList menu() => Private<ZooMenu.MenuList>(typeof(ZooMenu), "currentMenu");
+
         /// <summary>A private static of the program, for what no public member shows.</summary>
         public static T Private<T>(Type type, string name)
         {

@@ -12,8 +12,6 @@ namespace MyGame.Tests
 {
     public class GameTests
     {
-        private static ZooMenu.MenuList menu() => Private<ZooMenu.MenuList>(typeof(ZooMenu), "currentMenu");
-
         private static int score(Trial trial) => ZooPlayer.PlayerArray[1].Zoot.ProgressArray[(int)trial].CurrentScore;
 
         /// <summary>Ends the run with a fatal hit, plays out the explosions, and returns the rank.</summary>

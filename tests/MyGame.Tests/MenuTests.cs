@@ -10,8 +10,6 @@ namespace MyGame.Tests
 {
     public class MenuTests
     {
-        private static MenuList menu() => Private<MenuList>(typeof(ZooMenu), "currentMenu");
-
         private static void down(int rows)
         {
             for (int i = 0; i < rows; i++) Tap(Keys.Down);
