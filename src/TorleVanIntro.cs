@@ -170,9 +170,7 @@ namespace TorleVan {
                               redshade, 0, origin, (1 + redlayer / 2.2f), SpriteEffects.None, 0.5f);
           }
 
-          // Uses ofsetPosition from the last loop pass (layer 1), so the solid logo sits 15
-          // velocity steps behind position.
-          spriteBatch.Draw(logoTexture, ofsetPosition, new Rectangle(0, 0, logoTexture.Width, logoTexture.Height),
+          spriteBatch.Draw(logoTexture, position, new Rectangle(0, 0, logoTexture.Width, logoTexture.Height),
                             new Color((byte)255, (byte)255, (byte)255, (byte)250), 0, origin, 1, SpriteEffects.None, 0.5f);
           break;
 

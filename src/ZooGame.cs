@@ -117,11 +117,12 @@ namespace TorleVan
             }
 
             ZooPlayer.GameStart();
-            // Classic gives three lives and the classic gun (weapon 0); every other mode one life
-            // and its energy.
+            // Classic gives three lives of energy 1 each, one hit a life as when a life is lost,
+            // and the classic gun (weapon 0); every other mode one life and its energy.
             if (CurrentMode == ZooGameMode.ClassicAsteroids)
             {
                 ZooPlayer.PlayerArray[1].Lives = 3;
+                ZooPlayer.PlayerArray[1].Energy = 1;
                 ZooPlayer.PlayerArray[1].Weapon = 0;
             }
 

@@ -446,8 +446,6 @@ namespace TorleVan
                     if (inputSelect)
                     {
                         // These page numbers must match the image order loaded in LoadContent.
-                        // Meteor storm maps to 9 and asteroid belt to 10, even though the list
-                        // shows them in the opposite order.
                         if (currentCaterory == catInstructionsControls) currentInstruction = 1;
                         if (currentCaterory == catInstructionsDisplay) currentInstruction = 2;
                         if (currentCaterory == catInstructionsScores) currentInstruction = 3;
@@ -456,8 +454,8 @@ namespace TorleVan
                         if (currentCaterory == catInstructionsTimeAttack) currentInstruction = 6;
                         if (currentCaterory == catInstructionsSurvivor) currentInstruction = 7;
                         if (currentCaterory == catInstructionsClassic) currentInstruction = 8;
-                        if (currentCaterory == catInstructionsMeteorStorm) currentInstruction = 9;
-                        if (currentCaterory == catInstructionsAsteroidBelt) currentInstruction = 10;
+                        if (currentCaterory == catInstructionsMeteorStorm) currentInstruction = 10;
+                        if (currentCaterory == catInstructionsAsteroidBelt) currentInstruction = 9;
                     }
                 }
                 else

@@ -10,6 +10,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Media;
 
 using System.IO;
+using System.Globalization;
 
 namespace TorleVan
 {
@@ -130,10 +131,8 @@ namespace TorleVan
                             output.WriteLine(((int)ScreenShake).ToString());
                             output.WriteLine(((int)ScreenFlash).ToString());
                             output.WriteLine(((int)MovementSpeed).ToString());
-                            // The floats are written with the current culture's formatting, so
-                            // reading them back depends on the same format.
-                            output.WriteLine(MusicVolume.ToString());
-                            output.WriteLine(SoundVolume);
+                            output.WriteLine(MusicVolume.ToString(CultureInfo.InvariantCulture));
+                            output.WriteLine(SoundVolume.ToString(CultureInfo.InvariantCulture));
 
                             output.Close();
                             container.Dispose();

@@ -262,13 +262,13 @@ namespace TorleVan
 			if (ScreenFxshakeTimer.IsExpired)
 			{
 				ScreenFxshakeOffset	= new Vector2(0, 0);
+				ScreenOffset = Vector2.Zero;
 			}
 			else
 			{
 				// The shake range is only read from ScreenFxshakeOffset and nothing here writes a
 				// non-zero value. Random.Next's upper bound is exclusive, so an offset of 4 gives
-				// values from -4 to 3. ScreenOffset is not set back to zero when the timer
-				// expires, so the last shaken value stays in place.
+				// values from -4 to 3.
 				ScreenOffset = new Vector2(ZooMaths.Random.Next((int)-ScreenFxshakeOffset.X, (int)ScreenFxshakeOffset.X), ZooMaths.Random.Next((int)-ScreenFxshakeOffset.Y, (int)ScreenFxshakeOffset.Y));
 			} // ScreenFxshakeTimer.IsExpired
 			

@@ -2,7 +2,8 @@
 // MonoGame lacks. No Xbox LIVE exists here: each pad has one local profile signed in (the OS user
 // name as gamertag, a blank gamer picture), not signed in to LIVE. The billing side answers
 // unpaid: IsTrialMode is true and only a test's own call sets it otherwise; the marketplace buys
-// nothing. Message boxes and the storage device selector complete at once.
+// nothing. A message box writes its title and text to the console, one line; message boxes and
+// the storage device selector complete at once.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -48,6 +49,7 @@ namespace Microsoft.Xna.Framework.GamerServices
 
         public static IAsyncResult BeginShowMessageBox(PlayerIndex player, string title, string text, IEnumerable<string> buttons, int focusButton, MessageBoxIcon icon, AsyncCallback callback, object state)
         {
+            Console.WriteLine(title + ": " + text);
             return Complete(callback, state, null);
         }
 

@@ -143,7 +143,7 @@ namespace MyGame.Tests
         }
 
         [Fact]
-        public void ClassicLevelsUpWhenTheWaveIsCleared()
+        public void ClassicLevelsUpWhenTheWaveIsClearedAndAHitCostsALife()
         {
             Run(() =>
             {
@@ -154,6 +154,15 @@ namespace MyGame.Tests
                 Step(2);
                 Assert.Equal(2, player.Level);
                 Assert.Equal(5, ZooActor.EntityQty);
+
+                // Past the 5 s of invulnerability, the first asteroid to touch the ship takes a life.
+                Play(2200);
+                Assert.False(player.Indes);
+                ZooActor.DeleteAll();
+                ZooMEmitter.Activate(ZooMEmitter.EmitterClassicAsteroidLarge, player.Position, 0);
+                Step(2);
+                Assert.Equal(RunState.LostLife, ZooRunState.CurrentState);
+                Assert.Equal(2, player.Lives);
             });
         }
 

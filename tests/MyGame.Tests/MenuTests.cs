@@ -94,6 +94,15 @@ namespace MyGame.Tests
                 Tap(Keys.Back);
                 Assert.Equal(0, Private<int>(typeof(ZooMenu), "currentInstruction"));
                 Assert.Equal(MenuList.Instructions, menu());
+
+                // The mode topics open their pages in list order: asteroid belt 9, meteor storm 10.
+                down(8);
+                Tap(Keys.Space);
+                Assert.Equal(9, Private<int>(typeof(ZooMenu), "currentInstruction"));
+                Tap(Keys.Back);
+                down(1);
+                Tap(Keys.Space);
+                Assert.Equal(10, Private<int>(typeof(ZooMenu), "currentInstruction"));
             });
         }
 

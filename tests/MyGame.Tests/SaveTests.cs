@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.GamerServices;
@@ -19,17 +20,32 @@ namespace MyGame.Tests
                 MainMenu(trial: true);
                 ZooOptions.MovementSpeed = ZooOptions.eMovementSpeed.Slow;
                 ZooOptions.Rumble = ZooOptions.eRumble.Off;
-                ZooFile.CallSaveGame = true;
-                Step(2);
-                Assert.True(File.Exists(Path.Combine(container, ZooPlayer.PlayerArray[1].GamerTag + ".opt")));
+                float music = ZooOptions.MusicVolume;
+                ZooOptions.MusicVolume = 0.45f;
+                // Saved and read back under a comma-decimal culture.
+                CultureInfo culture = CultureInfo.CurrentCulture;
+                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    ZooFile.CallSaveGame = true;
+                    Step(2);
+                    Assert.True(File.Exists(Path.Combine(container, ZooPlayer.PlayerArray[1].GamerTag + ".opt")));
 
-                ZooOptions.MovementSpeed = ZooOptions.eMovementSpeed.Normal;
-                ZooOptions.Rumble = ZooOptions.eRumble.High;
-                ZooFile.CallLoadGame = true;
-                Step(2);
+                    ZooOptions.MovementSpeed = ZooOptions.eMovementSpeed.Normal;
+                    ZooOptions.Rumble = ZooOptions.eRumble.High;
+                    ZooOptions.MusicVolume = 1;
+                    ZooFile.CallLoadGame = true;
+                    Step(2);
+                }
+                finally
+                {
+                    CultureInfo.CurrentCulture = culture;
+                }
                 Assert.Equal(ZooOptions.eMovementSpeed.Slow, ZooOptions.MovementSpeed);
                 Assert.Equal(ZooOptions.eRumble.Off, ZooOptions.Rumble);
+                Assert.Equal(0.45f, ZooOptions.MusicVolume);
                 ZooOptions.Rumble = ZooOptions.eRumble.High;
+                ZooOptions.MusicVolume = music;
             });
         }
 
