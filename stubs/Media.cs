@@ -1,5 +1,5 @@
 // XNA 3.1's music visualisation (VisualizationData, MediaPlayer.GetVisualizationData), which
-// MonoGame lacks. ZooMusic switches visualisation off; the data stays zero.
+// MonoGame lacks. Visualisation is always off in MonoGame; the data stays zero.
 using System.Collections.ObjectModel;
 
 namespace Microsoft.Xna.Framework.Media
