@@ -87,9 +87,10 @@ namespace TorleVan {
           velocity.X = ZooMaths.CurveValue(distance.X, velocity.X, .3f);
           velocity.Y = ZooMaths.CurveValue(distance.Y, velocity.Y, .3f);
 
-          // Clamping keeps the logo on screen once it arrives, even though it started at -600.
+          // Clamping keeps the logo on screen once it arrives; until then the top bound is where
+          // it is, so it eases in from -600.
           position.X = MathHelper.Clamp(position.X + velocity.X, 0, ZooScreen.Size.X);
-          position.Y = MathHelper.Clamp(position.Y + velocity.Y, 0, ZooScreen.Size.Y);
+          position.Y = MathHelper.Clamp(position.Y + velocity.Y, MathHelper.Min(position.Y, 0), ZooScreen.Size.Y);
 
           for (PlayerIndex player = PlayerIndex.One; player <= PlayerIndex.Four; player++) {
 
@@ -128,10 +129,12 @@ namespace TorleVan {
       // Saved so the screen target can be restored after composing off-screen.
       screenRenderTarget = (RenderTarget2D)ZooGraphics.GraphicsDeviceManager.GraphicsDevice.GetRenderTarget(0);
 
-      // The back buffer can change size, so the off-screen target is rebuilt to match it.
+      // The back buffer can change size, so the off-screen target is released and rebuilt to
+      // match it.
       if (renderTarget.Width != ZooGraphics.GraphicsDeviceManager.GraphicsDevice.PresentationParameters.BackBufferWidth ||
         renderTarget.Height != ZooGraphics.GraphicsDeviceManager.GraphicsDevice.PresentationParameters.BackBufferHeight) {
 
+        renderTarget.Dispose();
         renderTarget = new RenderTarget2D(ZooGraphics.GraphicsDeviceManager.GraphicsDevice,
                                               ZooGraphics.GraphicsDeviceManager.GraphicsDevice.PresentationParameters.BackBufferWidth,
                                               ZooGraphics.GraphicsDeviceManager.GraphicsDevice.PresentationParameters.BackBufferHeight,

@@ -161,11 +161,10 @@ namespace TorleVan
             scale = ZooMaths.CurveValue(ScaleTarget, scale, ScaleSmooth);
 
             // The order matters: move the world so the camera sits at the origin, then scale, then
-            // rotate about that point, then move it to the screen centre plus ScreenOffset. The
-            // scale is cubed, so 2 gives 8x and 0.5 gives 0.125x.
+            // rotate about that point, then move it to the screen centre plus ScreenOffset.
             TransformMatrix =
                 Matrix.CreateTranslation(new Vector3(-position.X, -position.Y, 0)) *
-                Matrix.CreateScale(new Vector3(scale * scale * scale, scale * scale * scale, 1)) *
+                Matrix.CreateScale(new Vector3(scale, scale, 1)) *
                 Matrix.CreateRotationZ(-rotation) *
                 Matrix.CreateTranslation(new Vector3(ZooScreen.Center.X + ZooScreen.ScreenOffset.X, ZooScreen.Center.Y + ZooScreen.ScreenOffset.Y, 0));
         }

@@ -219,9 +219,8 @@ namespace TorleVan
                 AlphaChange = -500;
             if (AlphaChange != 0)
             {
-                // The sum is cast to byte before Clamp, so a result below 0 wraps to a high value
-                // instead of being held at 0.
-                Alpha = ZooMaths.Clamp((byte)(Alpha + ZooTime.GameTimeValue(AlphaChange)), 0, 255);
+                // The sum is clamped to 0..255, so a fade step larger than the alpha left gives 0.
+                Alpha = ZooMaths.Clamp((int)(Alpha + ZooTime.GameTimeValue(AlphaChange)), 0, 255);
                 // Below 15 the message is hardly visible, so its slot is returned to the pool.
                 if (Alpha < 15)
                     Active = false;

@@ -595,11 +595,11 @@ namespace TorleVan
                }
 
                // The pause overlay is drawn last, over the HUD. The effect pass is begun after
-               // spriteBatch.Begin and ended after spriteBatch.End, so it applies to the sprites
-               // drawn in between.
+               // an Immediate spriteBatch.Begin and ended after spriteBatch.End, so it applies to
+               // the sprites drawn in between.
                if (IsPaused)
                {
-                  spriteBatch.Begin(SpriteBlendMode.AlphaBlend);
+                  spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Immediate, SaveStateMode.None);
                   ZooScreen.PixelFx.Begin(SaveStateMode.None);
                   ZooScreen.PixelFx.CurrentTechnique.Passes[ZooScreen.PixelFxPassCurr].Begin();
                   spriteBatch.Draw(ZooGraphics.PixelTexture, new Rectangle(0, 0, ZooScreen.Size.X, ZooScreen.Size.Y), new Color(0, 0, 50, 200));

@@ -127,6 +127,7 @@ namespace TorleVan
 			bufferDisplayCurr = false;
 			bufferTexture = new ResolveTexture2D(ZooGraphics.GraphicsDeviceManager.GraphicsDevice, Size.X, Size.Y, 1, SurfaceFormat.Color);
 			bufferRectangleCurr = new RectangleFloat(0, 0, Size.X, Size.Y);
+			bufferRectangle = new Rectangle(0, 0, Size.X, Size.Y);
 			BufferRotation = 0;
 			bufferColorCurr = new Color(255, 255, 255, 0);
 
@@ -154,12 +155,14 @@ namespace TorleVan
 			    ZooGraphics.GraphicsDeviceManager.PreferredBackBufferHeight = Size.Y;
 			    ZooGraphics.GraphicsDeviceManager.ApplyChanges();
 
-			    // Textures sized to the screen must be created again with the new size; the old
-			    // bufferTexture only supplies its device. bufferRectangle keeps its old value, so
-			    // a running ease moves toward the old size.
-			    bufferTexture = new ResolveTexture2D(bufferTexture.GraphicsDevice, Size.X, Size.Y, 1, SurfaceFormat.Color);
+			    // Textures sized to the screen are released and created again with the new size,
+			    // and the buffer rectangle rests at the new size.
+			    bufferTexture.Dispose();
+			    bufferTexture = new ResolveTexture2D(ZooGraphics.GraphicsDeviceManager.GraphicsDevice, Size.X, Size.Y, 1, SurfaceFormat.Color);
 			    bufferRectangleCurr = new RectangleFloat(0, 0, Size.X, Size.Y);
+			    bufferRectangle = new Rectangle(0, 0, Size.X, Size.Y);
 			    
+			    renderTarget.Dispose();
 			    renderTarget = new RenderTarget2D(
 			        ZooGraphics.GraphicsDeviceManager.GraphicsDevice, Size.X, Size.Y, false,
 			        ZooGraphics.GraphicsDeviceManager.GraphicsDevice.PresentationParameters.BackBufferFormat, DepthFormat.None);
@@ -332,10 +335,10 @@ namespace TorleVan
 				case PixelFxModes.BackgroundOnly:
 					if (BackgroundClear) ZooGraphics.GraphicsDeviceManager.GraphicsDevice.Clear(backgroundColorCurr);
 
-					spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
-					// The effect pass wraps the whole sprite batch because Deferred mode draws
-					// everything at End. Setting up the pass before End lets the pixel shader
-					// apply to every sprite in the batch.
+					// Immediate mode sets the batch's own states at Begin and draws each sprite as
+					// it comes, so the pass begun after it applies to every sprite in the batch.
+					// A Deferred batch would set its own shader again at End.
+					spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Immediate, SaveStateMode.None);
 					PixelFx.Begin(SaveStateMode.None);
 					PixelFx.CurrentTechnique.Passes[PixelFxPassCurr].Begin();
 					
@@ -393,7 +396,7 @@ namespace TorleVan
 				ZooGraphics.GraphicsDeviceManager.GraphicsDevice.SetRenderTarget(0, ScreenRenderTarget);
 				if(BackgroundClear) ZooGraphics.GraphicsDeviceManager.GraphicsDevice.Clear(backgroundColorCurr);
 
-				spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+				spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Immediate, SaveStateMode.None);
 				PixelFx.Begin(SaveStateMode.None);
 				PixelFx.CurrentTechnique.Passes[PixelFxPassCurr].Begin();
 
@@ -407,7 +410,7 @@ namespace TorleVan
 			{
 				ZooGraphics.GraphicsDeviceManager.GraphicsDevice.SetRenderTarget(0, ScreenRenderTarget);
 
-				spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+				spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Immediate, SaveStateMode.None);
 				PixelFx.Begin(SaveStateMode.None);
 				PixelFx.CurrentTechnique.Passes[PixelFxPassCurr].Begin();
 

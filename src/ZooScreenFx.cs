@@ -107,9 +107,8 @@ namespace TorleVan
             #endregion
 
             #region ChangeBufferColorTemp
-            // This block tests ChangeBufferColor, not a separate temp flag, so it runs whenever
-            // the permanent buffer colour is set, and it ignores ScreenFlash.
-            if (ZooScreenMfx.ScreenMfxArray[master].ChangeBufferColor)
+            // Like the temporary buffer alpha, this ignores ScreenFlash.
+            if (ZooScreenMfx.ScreenMfxArray[master].ChangeBufferColorTemp)
             {
                 ZooScreen.BufferColorTemp(ZooScreenMfx.ScreenMfxArray[master].BufferColorTemp.R, ZooScreenMfx.ScreenMfxArray[master].BufferColorTemp.G, ZooScreenMfx.ScreenMfxArray[master].BufferColorTemp.B,
                                           ZooScreenMfx.ScreenMfxArray[master].BufferColorTempSpeed);

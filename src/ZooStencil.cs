@@ -41,8 +41,7 @@ namespace TorleVan
                 StencilArray[i].Name = "stencil_" + i.ToString();
                 StencilArray[i].Asset = "images//stencils//stencil_" + i.ToString();
             }
-            // Because LoadContent loops while i is less than StencilQty, a value of 10 loads slots
-            // 0..9 and leaves stencil_10 unloaded.
+            // StencilQty is the highest slot, not a count: LoadContent loads slots 0..10.
             StencilQty = 10;
         }
 
@@ -53,7 +52,7 @@ namespace TorleVan
         /// <param name="content">pointer to the content manager</param>
         public static void LoadContent(ContentManager content)
         {
-            for (int i = 0; i < StencilQty; i++)
+            for (int i = 0; i <= StencilQty; i++)
             {
                 StencilArray[i].Texture = content.Load<Texture2D>(StencilArray[i].Asset);
                 StencilArray[i].Width = StencilArray[i].Texture.Width;

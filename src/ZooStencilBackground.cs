@@ -48,6 +48,15 @@ namespace TorleVan
             // The array is filled from the loaded picture's pixels. Its size must equal
             // width*height for GetData to fill it.
             BackgroundImage.GetData<Color>(ColourArray);
+
+            // As in Create, the maximum is set first and the score is the sum of every channel.
+            MonoCalcPossibleMaxScore();
+            monoCurrentScore = 0;
+            for (int i = 0; i < ColourArray.Length; i++)
+            {
+                monoCurrentScore += ColourArray[i].R + ColourArray[i].G + ColourArray[i].B;
+            }
+            MonoConvertPercentToString();
             
         }
 
@@ -275,7 +284,7 @@ namespace TorleVan
         {
             // The score is turned into a percentage of the maximum. For example, 1,912,500 out of
             // 3,825,000 gives 50.
-            MonoCurrentPercent = (float)MathHelper.Clamp((float)(monoCurrentScore / monoMaxScore * 100),0,monoMaxScore);
+            MonoCurrentPercent = (float)MathHelper.Clamp((float)(monoCurrentScore / monoMaxScore * 100),0,100);
             // An exact 100 is shown without a decimal. Any other value gets one decimal, such as
             // "42.5%".
             if (MonoCurrentPercent == 100f)

@@ -169,8 +169,7 @@ namespace TorleVan
         {
             if (myText != null)
             {
-                // The offset is added here and again inside Display, unless Justify is TopLeft.
-                myPos += GetJustifyPosition(Justify, myText);
+                // The justify offset is added once, inside Display.
                 if (newSpriteBatch) 
                 {
                     spriteBatch.Begin(SpriteBlendMode.AlphaBlend);

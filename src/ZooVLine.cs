@@ -160,8 +160,9 @@ namespace TorleVan
             // The distance from the centre to the chord midpoint becomes the sprite origin, so
             // rotating about the centre puts each chord on the rim.
             float offsetX = (float)Math.Sqrt((rad * rad) - ((width / 2) * (width / 2))) - 1;//-1 to blend circle edge
-            // These calls change the size and origin of the shared Anim and do not restore them,
-            // so Line calls after this one need AnimSet again.
+            // These calls change the size and origin of the shared Anim; the origin is put back
+            // after the ring so that Line calls after this one draw in place.
+            Vector2 lineOrigin = Anim.Origin;
             Anim.SizeSet(lineWidth, width);
             Anim.Origin.X = offsetX;
             Anim.Origin.Y = 0.5f;
@@ -171,6 +172,7 @@ namespace TorleVan
                 b = ((i - 1) * angle) + ZooTime.SinPlus;
                 Anim.Draw(spritebatch, centre, b);
             }
+            Anim.Origin = lineOrigin;
         }
 
 
