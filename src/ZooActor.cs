@@ -142,6 +142,8 @@ namespace TorleVan
                 //Strength
                 Strength = ZooMActor.MActorArray[myMaster].Strength;
                 Indestructible = ZooMActor.MActorArray[myMaster].Indestructible;
+                // The previous occupant's timer is stopped, so its expiry cannot clear this one.
+                IndestructibleTimer.Stop();
                 if (ZooMActor.MActorArray[myMaster].IndestructibleTimer>0)
                 {
                     // A start-up indestructible timer forces Indestructible on until it expires.
@@ -358,8 +360,8 @@ namespace TorleVan
             int index = GetFree();
             ActorArray[index].Active = true;
             ActorArray[index].MasterSet(myMaster);
-            // if this actor is a child...
-            ActorArray[myParent].ChildQty++;
+            // if this actor is a child... (slot 0 means no parent and counts no children)
+            if (myParent != 0) { ActorArray[myParent].ChildQty++; }
             ActorArray[index].ParentIndex = myParent;
             ActorArray[index].ParentOffsetAngle = myParentAngle;
             ActorArray[index].ParentOffsetDistance = myParentDist;
@@ -459,7 +461,7 @@ namespace TorleVan
                                 Delete(i);
                                 continue;
                             }
-                            ActorArray[i].Anim.Colour.A = (byte)ActorArray[i].Alpha;
+                            ActorArray[i].Anim.Colour.A = (byte)MathHelper.Min(ActorArray[i].Alpha, 255);
                         }
                         //scale
                         if (ZooMActor.MActorArray[ActorArray[i].Master].ScaleAccel!=0)
@@ -853,7 +855,9 @@ namespace TorleVan
                     for (int a = 0; a < enemyBulletList.Count; a++)
                     {
                         myActorIndex = enemyBulletList[a];
-                        if (ZooPlayer.PlayerArray[1].Indes == false && ZooMaths.CirclesIntersect(ref ActorArray[myActorIndex].Position, ActorArray[myActorIndex].Anim.CurrentCollisionVal, ref ZooPlayer.PlayerArray[1].Position, ZooPlayer.PlayerArray[1].ShipAnim.CurrentCollisionVal))
+                        // A bullet killed earlier this frame, such as with its parent, is still
+                        // listed; the Active check stops it hitting the player.
+                        if (ActorArray[myActorIndex].Active && ZooPlayer.PlayerArray[1].Indes == false && ZooMaths.CirclesIntersect(ref ActorArray[myActorIndex].Position, ActorArray[myActorIndex].Anim.CurrentCollisionVal, ref ZooPlayer.PlayerArray[1].Position, ZooPlayer.PlayerArray[1].ShipAnim.CurrentCollisionVal))
                         {
                             if (ZooPlayer.PlayerArray[1].ShieldActive == false)
                             {
@@ -1047,16 +1051,16 @@ namespace TorleVan
         }
 
         /// <summary>
-        /// The stack is filled so that Pop returns the lowest index first. It pushes actorCap + 1
-        /// down to 1, so the last one pushed, and the first one popped, is 1. Index 0 is never
-        /// pushed, which keeps it free to mean "no parent" in ParentIndex.
+        /// The stack is filled so that Pop returns the lowest index first. It pushes actorCap down
+        /// to 1, so the last one pushed, and the first one popped, is 1. Index 0 is never pushed,
+        /// which keeps it free to mean "no parent" in ParentIndex.
         /// </summary>
         public static void ResetStack()
         {
             actorStack.Clear();
-            for (int i = 0; i <= actorCap; i++)
+            for (int i = 0; i < actorCap; i++)
             {
-                actorStack.Push(actorCap + 1 - i);
+                actorStack.Push(actorCap - i);
             }
             // Counts are zeroed here because every slot is back on the stack. Calling this while
             // actors are live would let GetFree hand out an index that is still in use.

@@ -479,11 +479,12 @@ namespace TorleVan
         /// <param name="outToFile"></param>
         public static void StopwatchStart(string label, bool outToFile)
         {
-            // The earlier stopwatch is not read here. Reset only restarts the timing for the new
-            // label.
+            // The earlier stopwatch's time is written after its label before Reset restarts the
+            // timing for the new label.
             if (debugAllow)
             {
                 outputToFile = outToFile;
+                if (stopwatchDataIndex > 0) { stopwatchData[stopwatchDataIndex] += stopwatch.Elapsed.TotalMilliseconds.ToString("F2") + " ms"; }
                 stopwatchDataIndex++;
                 // The label ends with ": " so that a reading can be appended after it in the same
                 // slot.

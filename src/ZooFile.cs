@@ -88,12 +88,14 @@ namespace TorleVan
 		
 		
 		/// <summary>
-		/// Callback of the device selector; a cancelled selection leaves StorageDevice null.
+		/// Callback of the device selector; a cancelled selection leaves StorageDevice null and
+		/// drops the pending load or save, so the selector is not shown again.
 		/// </summary>
 		private static void getDevice(IAsyncResult result)
 		{
             StorageDevice = Guide.EndShowStorageDeviceSelector(result);
             CallGetStorageDevice = false;
+            if (StorageDevice == null) { CallLoadGame = false; CallSaveGame = false; }
             ZooDebug.LogWrite("ZooFile.getDevice() : new device");
 		}
 		

@@ -70,8 +70,9 @@ namespace TorleVan
 
             // determine general input states
             ZooInput.AnyButton.IsClicked = ZooJoypad.AnyButton.IsClicked;
-            // The values are copied straight from the joypad, and IsReleased is not copied.
+            // The values are copied straight from the joypad.
             ZooInput.AnyButton.IsPressed = ZooJoypad.AnyButton.IsPressed;
+            ZooInput.AnyButton.IsReleased = ZooJoypad.AnyButton.IsReleased;
             ZooInput.AnyInput = ZooJoypad.AnyInput;
         }
 

@@ -650,7 +650,7 @@ namespace TorleVan
                             if (currentCaterory == catHiScores)
                             {
                                 ZooHiScores.DisplayGameMode = (int)GetCurrentOption(catGameMode);
-                                ZooHiScores.DisplayGameMode = (int)GetCurrentOption(catDifficulty);
+                                ZooHiScores.DisplayDifficulty = (int)GetCurrentOption(catDifficulty);
                                 ChangeMenu(MenuList.HiScores);
                             }
                             if (currentCaterory == catZoots)

@@ -135,8 +135,9 @@ using Microsoft.Xna.Framework.Input;
                 set{
                     if (value != this.score){
                         this.score = value;
-                        // Score floors at 0 with no upper limit. ScoreString is not touched here.
+                        // Score floors at 0 with no upper limit.
                         if(this.score < 0) this.score = 0;
+                        ScoreString = score.ToString();
                     }
                 }
             }
@@ -483,7 +484,7 @@ using Microsoft.Xna.Framework.Input;
             
             public void LevelStart(){
                 // During play the presence value shows the current level.
-                PresenceSet(GamerPresenceMode.CustomizingPlayer, this.Level);
+                PresenceSet(GamerPresenceMode.Level, this.Level);
             }
         }
         #endregion

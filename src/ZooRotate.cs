@@ -25,7 +25,7 @@ namespace TorleVan
             switch (Mode)
             {
                 case ZooRotateMode.Fixed:
-                    CurrentRotation = 0f;
+                    CurrentRotation = RotationVal;
                     break;
                 case ZooRotateMode.Constant:
                     // RotationVal is scaled by game time, so spin speed does not depend on frame

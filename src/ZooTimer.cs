@@ -104,7 +104,7 @@ namespace TorleVan
 				{
 
 					// check if there IS a specified end for the timer (as opposed to running forever)
-					if (this.CurrentTime > this.TimerLength)
+					if (this.CurrentTime >= this.TimerLength)
 					{
                         this.IsExpired = true;
                     }

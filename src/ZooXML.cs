@@ -50,6 +50,13 @@ namespace TorleVan
             CurrentElementName = "not element";
             CurrentElementVal = "null";
             CurrentAttributeVal = "null";
+
+            // A file that did not open reads as an empty one.
+            if (Reader == null)
+            {
+                CurrentLineType = "eof";
+                return;
+            }
         
         	Reader.MoveToContent();
    		
@@ -95,8 +102,10 @@ namespace TorleVan
             }
             
             // Consumes the element's text; an empty pair like <a></a> gives an empty value.
+            bool isEmptyElement = false;
             if (Reader.IsStartElement())
             {
+            	isEmptyElement = Reader.IsEmptyElement;
             	Reader.Read();
             	switch (Reader.NodeType)
             	{
@@ -109,9 +118,9 @@ namespace TorleVan
             	}
             }
             	
-            // Steps past the closing tag so the next call starts at the next node.
-            if ((Reader.NodeType == XmlNodeType.EndElement) ||
-            		Reader.IsEmptyElement)
+            // Steps past the closing tag so the next call starts at the next node. An empty element
+            // like <a/> has none: the Read above already stepped past it.
+            if (Reader.NodeType == XmlNodeType.EndElement && !isEmptyElement)
             	Reader.Read();
             
 			string txt = CurrentLineType + " : ";
@@ -149,7 +158,7 @@ namespace TorleVan
         public void ReadClose()
         {
         	ZooDebug.LogWrite("ZooXML.ReadClose() : closing file.");
-        	Reader.Close();
+        	if (Reader != null) Reader.Close();
         }
         
         

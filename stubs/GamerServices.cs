@@ -12,7 +12,7 @@ using Microsoft.Xna.Framework.Storage;
 
 namespace Microsoft.Xna.Framework.GamerServices
 {
-    public enum GamerPresenceMode { AtMenu, ConfiguringSettings, CustomizingPlayer, Paused, ScenarioMode, SurvivalMode, WatchingCredits }
+    public enum GamerPresenceMode { AtMenu, ConfiguringSettings, Level, Paused, ScenarioMode, SurvivalMode, WatchingCredits }
 
     public enum MessageBoxIcon { None, Alert, Error, Warning }
 

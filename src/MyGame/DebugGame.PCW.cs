@@ -47,17 +47,17 @@ namespace MyGame
                 // a 20-character remainder.
                 while (lineStr.Length > MAX_CHARS_PER_LINE)
                 {
-                    exceptionStr += lineStr.Substring(0, MAX_CHARS_PER_LINE) + "\n";
-                    if (lineStr.Length > MAX_CHARS_PER_LINE)
-                    {
-                        lineStr = lineStr.Substring(MAX_CHARS_PER_LINE);
-                    };
                     // Each break only leaves the loop it is in, so the outer loop's own checks are
                     // what finally end the text at MAX_LINES.
                     if (++lineCount > MAX_LINES)
                     {
                         break;
                     }
+                    exceptionStr += lineStr.Substring(0, MAX_CHARS_PER_LINE) + "\n";
+                    if (lineStr.Length > MAX_CHARS_PER_LINE)
+                    {
+                        lineStr = lineStr.Substring(MAX_CHARS_PER_LINE);
+                    };
                 }
                 // check for any remaining text
                 if (lineStr.Length > 0)

@@ -62,6 +62,7 @@ namespace MyGame.Tests
                 ZooActor.ActorArray[ZooMEmitter.LastEmitterActor].SpeedSet(0);
                 Hold(Keys.I, 40);
                 Assert.True(player.Score > 0);
+                Assert.Equal(player.Score.ToString(), player.ScoreString);
                 Assert.True(score(Trial.i_see_dead_people) > 0);
             });
         }
