@@ -78,9 +78,9 @@ namespace TorleVan {
 
           // Sticks on all four pads are summed, each nudging the target up to 100 px. Y is
           // subtracted because stick up is positive while screen Y grows downward.
-          for (int ict = 0; ict < 4; ict++) {
-            Destination.X += ZooJoypad.JoypadArray[ict].LStick.Vector.X * 100;
-            Destination.Y -= ZooJoypad.JoypadArray[ict].LStick.Vector.Y * 100;
+          for (int ctPad = 0; ctPad < 4; ctPad++) {
+            Destination.X += ZooJoypad.JoypadArray[ctPad].LStick.Vector.X * 100;
+            Destination.Y -= ZooJoypad.JoypadArray[ctPad].LStick.Vector.Y * 100;
           }
           Vector2 distance = Destination - position;
 
@@ -156,7 +156,7 @@ namespace TorleVan {
           origin.X = (int)logoTexture.Width / 2;
           origin.Y = (int)logoTexture.Height / 2;
 
-          Vector2 ofsetPosition = Vector2.Zero;
+          Vector2 offsetPosition = Vector2.Zero;
 
           // Five ghost copies trail behind the motion, drawn farthest first. Alpha runs from 20 at
           // layer 5 to 60 at layer 1, and scale from about 3.27 down to about 1.45.
@@ -164,12 +164,12 @@ namespace TorleVan {
 
             redshift = (byte)(70 - 10 * redlayer);
 
-            ofsetPosition.X = position.X - velocity.X * (15 * redlayer);
-            ofsetPosition.Y = position.Y - velocity.Y * (15 * redlayer);
+            offsetPosition.X = position.X - velocity.X * (15 * redlayer);
+            offsetPosition.Y = position.Y - velocity.Y * (15 * redlayer);
 
             Color redshade = new Color((byte)255, (byte)255, (byte)255, redshift);
 
-            spriteBatch.Draw(logoTexture, ofsetPosition, new Rectangle(0, 0, logoTexture.Width, logoTexture.Height),
+            spriteBatch.Draw(logoTexture, offsetPosition, new Rectangle(0, 0, logoTexture.Width, logoTexture.Height),
                               redshade, 0, origin, (1 + redlayer / 2.2f), SpriteEffects.None, 0.5f);
           }
 

@@ -27,11 +27,11 @@ namespace TorleVan {
 
       ZooActor.Update();
 
-      // Makes the buffer band breathe each frame, e.g. newm 50 gives x -150 and width Size.X +
+      // Makes the buffer band breathe each frame, e.g. inset 50 gives x -150 and width Size.X +
       // 300. This overrides the rectangle set in state 1.
-      int newm = (int)(ZooTime.SinPlus * 100);
+      int inset = (int)(ZooTime.SinPlus * 100);
 
-      ZooScreen.BufferRectangle = new Rectangle(-200 + newm, 0, ZooScreen.Size.X + 400 - 2 * newm, ZooScreen.Size.Y);
+      ZooScreen.BufferRectangle = new Rectangle(-200 + inset, 0, ZooScreen.Size.X + 400 - 2 * inset, ZooScreen.Size.Y);
 
       switch (currentState) {
 

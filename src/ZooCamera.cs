@@ -89,7 +89,7 @@ namespace TorleVan
         /// This is worked out once at type load from the starting position; it stays stale until
         /// Update or Center runs.
         /// </summary>
-        public static Rectangle VisableBounds = new Rectangle((int)(position.X - ZooScreen.Center.X), (int)(position.Y - ZooScreen.Center.Y), ZooScreen.Size.X, ZooScreen.Size.Y);
+        public static Rectangle VisibleBounds = new Rectangle((int)(position.X - ZooScreen.Center.X), (int)(position.Y - ZooScreen.Center.Y), ZooScreen.Size.X, ZooScreen.Size.Y);
         /// <summary>
         /// World boundry overlap in pixels.
         /// </summary>
@@ -110,24 +110,24 @@ namespace TorleVan
         /// </summary>
         public static void Update()
         {
-            // Every mode except PanAndRotate recomputes VisableBounds. PanAndRotate leaves the
+            // Every mode except PanAndRotate recomputes VisibleBounds. PanAndRotate leaves the
             // bounds as they were, and the culling check skips them.
             switch (CurrentMode)
             {
                 case CameraMode.NotSet:
-                    VisableBounds = new Rectangle((int)(position.X - ZooScreen.Center.X), (int)(position.Y - ZooScreen.Center.Y), ZooScreen.Size.X, ZooScreen.Size.Y);
+                    VisibleBounds = new Rectangle((int)(position.X - ZooScreen.Center.X), (int)(position.Y - ZooScreen.Center.Y), ZooScreen.Size.X, ZooScreen.Size.Y);
                     break;
                 case CameraMode.Off:
                     // Off pins the camera to the screen centre, so the world maps 1:1 onto the
                     // screen and the visible bounds start at (0,0).
                     position.X = ZooScreen.Center.X;
                     position.Y = ZooScreen.Center.Y;
-                    VisableBounds = new Rectangle((int)(position.X - ZooScreen.Center.X), (int)(position.Y - ZooScreen.Center.Y), ZooScreen.Size.X, ZooScreen.Size.Y);
+                    VisibleBounds = new Rectangle((int)(position.X - ZooScreen.Center.X), (int)(position.Y - ZooScreen.Center.Y), ZooScreen.Size.X, ZooScreen.Size.Y);
                     break;
                 case CameraMode.Center:
                     position.X = ZooWorld.Bounds.Center.X;
                     position.Y = ZooWorld.Bounds.Center.Y;
-                    VisableBounds = new Rectangle((int)(position.X - ZooScreen.Center.X), (int)(position.Y - ZooScreen.Center.Y), ZooScreen.Size.X, ZooScreen.Size.Y);
+                    VisibleBounds = new Rectangle((int)(position.X - ZooScreen.Center.X), (int)(position.Y - ZooScreen.Center.Y), ZooScreen.Size.X, ZooScreen.Size.Y);
                     break;
                 case CameraMode.Fixed:
                     position.X = PositionTarget.X;
@@ -139,7 +139,7 @@ namespace TorleVan
                     // MathHelper.Clamp.
                     position.X = MathHelper.Clamp(position.X, ZooWorld.Bounds.Left + ZooScreen.Center.X - WorldBoundsOverlap.X, ZooWorld.Bounds.Right - ZooScreen.Center.X + WorldBoundsOverlap.X);
                     position.Y = MathHelper.Clamp(position.Y, ZooWorld.Bounds.Top + ZooScreen.Center.Y - WorldBoundsOverlap.Y, ZooWorld.Bounds.Bottom - ZooScreen.Center.Y + WorldBoundsOverlap.Y);
-                    VisableBounds = new Rectangle((int)(position.X - ZooScreen.Center.X), (int)(position.Y - ZooScreen.Center.Y), ZooScreen.Size.X, ZooScreen.Size.Y);
+                    VisibleBounds = new Rectangle((int)(position.X - ZooScreen.Center.X), (int)(position.Y - ZooScreen.Center.Y), ZooScreen.Size.X, ZooScreen.Size.Y);
                     break;
                 case CameraMode.PanOnly:
                     // Smoothing runs before the clamp, so the clamped value is kept as the
@@ -147,7 +147,7 @@ namespace TorleVan
                     position = ZooMaths.CurveVector(PositionTarget, position, PositionSmooth);
                     position.X = MathHelper.Clamp(position.X, ZooWorld.Bounds.Left + ZooScreen.Center.X - WorldBoundsOverlap.X, ZooWorld.Bounds.Right - ZooScreen.Center.X + WorldBoundsOverlap.X);
                     position.Y = MathHelper.Clamp(position.Y, ZooWorld.Bounds.Top + ZooScreen.Center.Y - WorldBoundsOverlap.Y, ZooWorld.Bounds.Bottom - ZooScreen.Center.Y + WorldBoundsOverlap.Y);
-                    VisableBounds = new Rectangle((int)(position.X - ZooScreen.Center.X), (int)(position.Y - ZooScreen.Center.Y), ZooScreen.Size.X, ZooScreen.Size.Y);
+                    VisibleBounds = new Rectangle((int)(position.X - ZooScreen.Center.X), (int)(position.Y - ZooScreen.Center.Y), ZooScreen.Size.X, ZooScreen.Size.Y);
                     break;
                 case CameraMode.PanAndRotate:
                     position = ZooMaths.CurveVector(PositionTarget, position, PositionSmooth);
@@ -176,7 +176,7 @@ namespace TorleVan
         {
             position.X = ZooWorld.Bounds.Center.X;
             position.Y = ZooWorld.Bounds.Center.Y;
-            VisableBounds = new Rectangle((int)(position.X - ZooScreen.Center.X), (int)(position.Y - ZooScreen.Center.Y), ZooScreen.Size.X, ZooScreen.Size.Y);
+            VisibleBounds = new Rectangle((int)(position.X - ZooScreen.Center.X), (int)(position.Y - ZooScreen.Center.Y), ZooScreen.Size.X, ZooScreen.Size.Y);
         }
 
         /// <summary>
@@ -184,7 +184,7 @@ namespace TorleVan
         /// 
         /// Does not work if you use rotation.
         /// </summary>
-        public static bool IsVisibleCheck(Vector2 myObjectPoisition, int myObjectRad)
+        public static bool IsVisibleCheck(Vector2 myObjectPosition, int myObjectRad)
         {
             //Ignore camera bounds.
             if (CurrentMode == CameraMode.PanAndRotate)
@@ -194,25 +194,25 @@ namespace TorleVan
             }
 
             //Check the left bound.
-            if (myObjectPoisition.X < ZooCamera.VisableBounds.Left - myObjectRad)
+            if (myObjectPosition.X < ZooCamera.VisibleBounds.Left - myObjectRad)
             {
                 return false;
             }
 
             //Check the right bound.
-            if (myObjectPoisition.X > ZooCamera.VisableBounds.Right + myObjectRad)
+            if (myObjectPosition.X > ZooCamera.VisibleBounds.Right + myObjectRad)
             {
                 return false;
             }
 
             //Check the top bound.
-            if (myObjectPoisition.Y < ZooCamera.VisableBounds.Top - myObjectRad)
+            if (myObjectPosition.Y < ZooCamera.VisibleBounds.Top - myObjectRad)
             {
                 return false;
             }
 
             //Check the bottom bound.
-            if (myObjectPoisition.Y > ZooCamera.VisableBounds.Bottom + myObjectRad)
+            if (myObjectPosition.Y > ZooCamera.VisibleBounds.Bottom + myObjectRad)
             {
                 return false;
             }

@@ -84,16 +84,16 @@ namespace TorleVan {
 
       // Both loops include their upper bound, so the arrays must hold mEmitterQty + 1 and
       // streamCap + 1 entries. Stream slot 0 is interpreted here, but Activate starts at stream 1.
-      for (int ict = 0; ict <= mEmitterQty; ict++) {
+      for (int ctEmitter = 0; ctEmitter <= mEmitterQty; ctEmitter++) {
 
-        EmitterMainArray[ict].PlaySound         .Interpret(ZooMaster.ZooMasterType.Sound);
-        EmitterMainArray[ict].PlayScreenFx      .Interpret(ZooMaster.ZooMasterType.ScreenFx);
-        EmitterMainArray[ict].PlayJoypadFx      .Interpret(ZooMaster.ZooMasterType.JoypadFx);
-        EmitterMainArray[ict].PlayOtherEmitter  .Interpret(ZooMaster.ZooMasterType.Emitter);
+        EmitterMainArray[ctEmitter].PlaySound         .Interpret(ZooMaster.ZooMasterType.Sound);
+        EmitterMainArray[ctEmitter].PlayScreenFx      .Interpret(ZooMaster.ZooMasterType.ScreenFx);
+        EmitterMainArray[ctEmitter].PlayJoypadFx      .Interpret(ZooMaster.ZooMasterType.JoypadFx);
+        EmitterMainArray[ctEmitter].PlayOtherEmitter  .Interpret(ZooMaster.ZooMasterType.Emitter);
 
-        for (int ict2 = 0; ict2 <= streamCap; ict2++) {
+        for (int ctStream = 0; ctStream <= streamCap; ctStream++) {
 
-          EmitterStreamArray[ict, ict2].ActorName.Interpret(ZooMaster.ZooMasterType.Actor);
+          EmitterStreamArray[ctEmitter, ctStream].ActorName.Interpret(ZooMaster.ZooMasterType.Actor);
         }
       }
 
@@ -154,12 +154,12 @@ namespace TorleVan {
 
       // Linear search where the first matching name wins if names repeat. A successful lookup
       // counts as a use for UnUsedCheck.
-      for (int ict = 0; ict <= mEmitterQty; ict++) {
+      for (int ctEmitter = 0; ctEmitter <= mEmitterQty; ctEmitter++) {
 
-        if (EmitterMainArray[ict].Name == name) {
+        if (EmitterMainArray[ctEmitter].Name == name) {
 
-          EmitterMainArray[ict].Used = true;
-          return ict;
+          EmitterMainArray[ctEmitter].Used = true;
+          return ctEmitter;
         }
       }
 
@@ -176,11 +176,11 @@ namespace TorleVan {
 
       // Only meaningful after Interpret and every other FindId call have run, since those set
       // Used.
-      for (int ict = 0; ict <= mEmitterQty; ict++) {
+      for (int ctEmitter = 0; ctEmitter <= mEmitterQty; ctEmitter++) {
 
-        if (!EmitterMainArray[ict].Used) {
+        if (!EmitterMainArray[ctEmitter].Used) {
 
-          ZooDebug.ErrWrite("Emitter Unused: " + EmitterMainArray[ict].Name);
+          ZooDebug.ErrWrite("Emitter Unused: " + EmitterMainArray[ctEmitter].Name);
         }
       }
     }
@@ -191,7 +191,7 @@ namespace TorleVan {
     public static void Activate(int emitterID, Vector2 parentPosition, float parentAngle, float parentRad = 0) {
 
       Vector2 position    = Vector2.Zero;
-      int     liveTime    = 0;
+      int     lifeTime    = 0;
       float   initStart   = 0;
       float   initIncr    = 0;
       float   initVal     = 0;
@@ -215,7 +215,7 @@ namespace TorleVan {
       // rumble and chained effects below still fire.
       for (int ctStream = 1; ctStream <=  EmitterMainArray[emitterID].StreamQty; ctStream++) {
 
-        liveTime = EmitterStreamArray[emitterID, ctStream].LifeTime;
+        lifeTime = EmitterStreamArray[emitterID, ctStream].LifeTime;
 
         if (EmitterStreamArray[emitterID, ctStream].SpeedInitEqualSpread) {
 
@@ -378,7 +378,7 @@ namespace TorleVan {
 
           }
 
-          int newActor = ZooActor.Create(EmitterStreamArray[emitterID, ctStream].ActorName.ID, position, initVal, accelVal, angleVal, turnVal, liveTime, parentActor, parentOffsetAngle, parentOffsetDistance);
+          int newActor = ZooActor.Create(EmitterStreamArray[emitterID, ctStream].ActorName.ID, position, initVal, accelVal, angleVal, turnVal, lifeTime, parentActor, parentOffsetAngle, parentOffsetDistance);
 
           // LastEmitterActor carries over between streams and into chained activations, so a
           // Previous link can attach to an actor from another stream.

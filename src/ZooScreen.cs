@@ -76,8 +76,8 @@ namespace TorleVan
 		
 		// Screen FX
 		public static Vector2 ScreenOffset;
-		public static Vector2 ScreenFxshakeOffset;
-		public static ZooTimer ScreenFxshakeTimer;
+		public static Vector2 ScreenFxShakeOffset;
+		public static ZooTimer ScreenFxShakeTimer;
 
 
 		static ZooScreen()
@@ -92,7 +92,7 @@ namespace TorleVan
 		    
 		    backgroundImageTimer = new ZooTimer();
 		    bufferDisplayTimer = new ZooTimer();
-		    ScreenFxshakeTimer = new ZooTimer();
+		    ScreenFxShakeTimer = new ZooTimer();
 		    
 		    pixelFxModeTimer = new ZooTimer();
 		    pixelFxPassTimer = new ZooTimer();
@@ -132,7 +132,7 @@ namespace TorleVan
 			bufferColorCurr = new Color(255, 255, 255, 0);
 
 		    ScreenOffset = new Vector2();
-		    ScreenFxshakeOffset = new Vector2();
+		    ScreenFxShakeOffset = new Vector2();
 
 			// The render target active at startup is stored so the shader modes can switch back to
 			// it after drawing offscreen.
@@ -261,19 +261,19 @@ namespace TorleVan
 			// The angle is wrapped to -pi..pi and negated for a reverse spin.
 			PixelFxRotation.SetValue(-MathHelper.WrapAngle(MathHelper.ToRadians(ZooTime.Count / 5f)));
 
-			ScreenFxshakeTimer.Update();
-			if (ScreenFxshakeTimer.IsExpired)
+			ScreenFxShakeTimer.Update();
+			if (ScreenFxShakeTimer.IsExpired)
 			{
-				ScreenFxshakeOffset	= new Vector2(0, 0);
+				ScreenFxShakeOffset	= new Vector2(0, 0);
 				ScreenOffset = Vector2.Zero;
 			}
 			else
 			{
-				// The shake range is only read from ScreenFxshakeOffset and nothing here writes a
+				// The shake range is only read from ScreenFxShakeOffset and nothing here writes a
 				// non-zero value. Random.Next's upper bound is exclusive, so an offset of 4 gives
 				// values from -4 to 3.
-				ScreenOffset = new Vector2(ZooMaths.Random.Next((int)-ScreenFxshakeOffset.X, (int)ScreenFxshakeOffset.X), ZooMaths.Random.Next((int)-ScreenFxshakeOffset.Y, (int)ScreenFxshakeOffset.Y));
-			} // ScreenFxshakeTimer.IsExpired
+				ScreenOffset = new Vector2(ZooMaths.Random.Next((int)-ScreenFxShakeOffset.X, (int)ScreenFxShakeOffset.X), ZooMaths.Random.Next((int)-ScreenFxShakeOffset.Y, (int)ScreenFxShakeOffset.Y));
+			} // ScreenFxShakeTimer.IsExpired
 			
 			pixelFxModeTimer.Update();
 			if (pixelFxModeTimer.IsExpired) PixelFxMode = pixelFxMode;
@@ -307,8 +307,8 @@ namespace TorleVan
 			bufferColorCurr.A = bufferColor.A;
 			
 			// Screen FX
-			ScreenFxshakeTimer.Stop();
-			ScreenFxshakeOffset	= new Vector2(0, 0);
+			ScreenFxShakeTimer.Stop();
+			ScreenFxShakeOffset	= new Vector2(0, 0);
 			
 		    // Other
 			pixelFxModeTimer.Stop();

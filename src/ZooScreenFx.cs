@@ -22,10 +22,10 @@ namespace TorleVan
             // cannot force a shake.
             if (ZooOptions.ScreenShake == ZooOptions.eScreenShake.On && ZooScreenMfx.ScreenMfxArray[master].ChangeShake)
             {
-                ZooScreen.ScreenFxshakeOffset = new Vector2(ZooScreenMfx.ScreenMfxArray[master].Shake.X, ZooScreenMfx.ScreenMfxArray[master].Shake.Y);
+                ZooScreen.ScreenFxShakeOffset = new Vector2(ZooScreenMfx.ScreenMfxArray[master].Shake.X, ZooScreenMfx.ScreenMfxArray[master].Shake.Y);
                 // The timer counts in game time, so the shake length follows game time rather than
                 // real time.
-                ZooScreen.ScreenFxshakeTimer.Start(ZooTimer.TimerType.GameTime, ZooScreenMfx.ScreenMfxArray[master].ShakeTimer);
+                ZooScreen.ScreenFxShakeTimer.Start(ZooTimer.TimerType.GameTime, ZooScreenMfx.ScreenMfxArray[master].ShakeTimer);
             }
             #endregion
 

@@ -19,7 +19,7 @@ namespace TorleVan
         /// </summary>
         private const int characterCap = 255; //extended ASCII 256
         private const int lineCap = 40;
-        private const int pointsCap = 5;
+        private const int lineColourCap = 5;
         private static string filename;
         public static Vector2 Scale;
         public static float Rotation;
@@ -58,8 +58,8 @@ namespace TorleVan
             Scale = new Vector2(100, 100);
             Justify = TextJustify.MiddleCenter;
             // Line colour index 0 is left as the white set here; Initialize sets indices 1..5.
-            textLineColourArray = new Color[pointsCap + 1];
-            for (int i = 0; i <= pointsCap; i++)
+            textLineColourArray = new Color[lineColourCap + 1];
+            for (int i = 0; i <= lineColourCap; i++)
                 textLineColourArray[i] = new Color(characterCap, characterCap, characterCap, characterCap);
             mvTextArray = new MvText[characterCap + 1];
             mvTextLineArray = new MvTextLines[(characterCap + 1), (lineCap + 1)];

@@ -31,54 +31,54 @@ namespace TorleVan
         /// Returns a copy moved just enough to keep the circle inside. The right and bottom checks
         /// run last, so if the area is narrower than twice the radius they win.
         /// </summary>
-        public static Vector2 InBoundsClamp(Vector2 myObjectPoisition, int myObjectRad)
+        public static Vector2 InBoundsClamp(Vector2 myObjectPosition, int myObjectRad)
         {
 
             // Left edge: X 5 with radius 10 and Left 0 becomes 10.
-            if (myObjectPoisition.X - myObjectRad < bounds.Left)
+            if (myObjectPosition.X - myObjectRad < bounds.Left)
             {
-                myObjectPoisition.X = bounds.Left + myObjectRad;
+                myObjectPosition.X = bounds.Left + myObjectRad;
             }
 
-            if (myObjectPoisition.X + myObjectRad > bounds.Right)
+            if (myObjectPosition.X + myObjectRad > bounds.Right)
             {
-                myObjectPoisition.X = bounds.Right - myObjectRad;
+                myObjectPosition.X = bounds.Right - myObjectRad;
             }
 
-            if (myObjectPoisition.Y - myObjectRad < bounds.Top)
+            if (myObjectPosition.Y - myObjectRad < bounds.Top)
             {
-                myObjectPoisition.Y = bounds.Top + myObjectRad;
+                myObjectPosition.Y = bounds.Top + myObjectRad;
             }
 
-            if (myObjectPoisition.Y + myObjectRad > bounds.Bottom)
+            if (myObjectPosition.Y + myObjectRad > bounds.Bottom)
             {
-                myObjectPoisition.Y = bounds.Bottom - myObjectRad;
+                myObjectPosition.Y = bounds.Bottom - myObjectRad;
             }
 
-            return myObjectPoisition;
+            return myObjectPosition;
         }
 
         /// <summary>
         /// True only when the whole circle lies inside; touching an edge still counts as inside.
         /// </summary>
-        public static bool InBoundsCheck(Vector2 myObjectPoisition, int myObjectRad)
+        public static bool InBoundsCheck(Vector2 myObjectPosition, int myObjectRad)
         {
-            if (myObjectPoisition.X - myObjectRad < bounds.Left)
+            if (myObjectPosition.X - myObjectRad < bounds.Left)
             {
                 return false;
             }
 
-            if (myObjectPoisition.X + myObjectRad > bounds.Right)
+            if (myObjectPosition.X + myObjectRad > bounds.Right)
             {
                 return false;
             }
 
-            if (myObjectPoisition.Y - myObjectRad < bounds.Top)
+            if (myObjectPosition.Y - myObjectRad < bounds.Top)
             {
                 return false;
             }
 
-            if (myObjectPoisition.Y + myObjectRad > bounds.Bottom)
+            if (myObjectPosition.Y + myObjectRad > bounds.Bottom)
             {
                 return false;
             }
@@ -90,26 +90,26 @@ namespace TorleVan
         /// True only when the whole circle has left the area, so an object straddling an edge is
         /// neither in nor out.
         /// </summary>
-        public static bool OutsideBoundsCheck(Vector2 myObjectPoisition, int myObjectRad)
+        public static bool OutsideBoundsCheck(Vector2 myObjectPosition, int myObjectRad)
         {
             // Uses the far side of the circle: X -11 with radius 10 is outside Left 0, X -9 is
             // not.
-            if (myObjectPoisition.X + myObjectRad < bounds.Left)
+            if (myObjectPosition.X + myObjectRad < bounds.Left)
             {
                 return true;
             }
 
-            if (myObjectPoisition.X - myObjectRad > bounds.Right)
+            if (myObjectPosition.X - myObjectRad > bounds.Right)
             {
                 return true;
             }
 
-            if (myObjectPoisition.Y + myObjectRad < bounds.Top)
+            if (myObjectPosition.Y + myObjectRad < bounds.Top)
             {
                 return true;
             }
 
-            if (myObjectPoisition.Y - myObjectRad > bounds.Bottom)
+            if (myObjectPosition.Y - myObjectRad > bounds.Bottom)
             {
                 return true;
             }
