@@ -127,7 +127,7 @@ namespace TorleVan {
     public void Draw(SpriteBatch spriteBatch) {
 
       // Saved so the screen target can be restored after composing off-screen.
-      screenRenderTarget = (RenderTarget2D)ZooGraphics.GraphicsDeviceManager.GraphicsDevice.GetRenderTarget(0);
+      screenRenderTarget = ZooGraphics.GraphicsDeviceManager.GraphicsDevice.GetRenderTarget(0);
 
       // The back buffer can change size, so the off-screen target is released and rebuilt to
       // match it.
@@ -153,8 +153,8 @@ namespace TorleVan {
 
           byte redshift;
           Vector2 origin = Vector2.Zero;
-          origin.X = (int)logoTexture.Width / 2;
-          origin.Y = (int)logoTexture.Height / 2;
+          origin.X = logoTexture.Width / 2;
+          origin.Y = logoTexture.Height / 2;
 
           Vector2 offsetPosition = Vector2.Zero;
 
@@ -174,7 +174,7 @@ namespace TorleVan {
           }
 
           spriteBatch.Draw(logoTexture, position, new Rectangle(0, 0, logoTexture.Width, logoTexture.Height),
-                            new Color((byte)255, (byte)255, (byte)255, (byte)250), 0, origin, 1, SpriteEffects.None, 0.5f);
+                            new Color(255, 255, 255, 250), 0, origin, 1, SpriteEffects.None, 0.5f);
           break;
 
         case 3:
@@ -182,8 +182,8 @@ namespace TorleVan {
           byte sAlpha = (byte)(scale * 150);
 
           Vector2 sourceOrigin = Vector2.Zero;
-          sourceOrigin.X = (int)h2logoTexture.Width / 2;
-          sourceOrigin.Y = (int)h2logoTexture.Height / 2;
+          sourceOrigin.X = h2logoTexture.Width / 2;
+          sourceOrigin.Y = h2logoTexture.Height / 2;
 
           spriteBatch.Draw(h2logoTexture, ZooScreen.Center, new Rectangle(0, 0, h2logoTexture.Width, h2logoTexture.Height),
                             new Color((byte)255, (byte)255, (byte)255, sAlpha), 0, sourceOrigin, scale, SpriteEffects.None, 0.5f);

@@ -36,10 +36,10 @@ namespace TorleVan {
       switch (currentState) {
 
         case 1: ZooCamera.CurrentMode = ZooCamera.CameraMode.Off;
-          ZooScreen.BackgroundColor = new Color((byte)0, (byte)0, (byte)200);
+          ZooScreen.BackgroundColor = new Color(0, 0, 200);
 
           ZooScreen.BufferDisplay = true;
-          ZooScreen.BufferColor = new Color((byte)100, (byte)100, (byte)200);
+          ZooScreen.BufferColor = new Color(100, 100, 200);
           ZooScreen.BufferAlpha = 200;
           ZooScreen.BufferRectangle = new Rectangle(-100, 0, ZooScreen.Size.X + 200, ZooScreen.Size.Y);
           titleTexture = ZooGame.ThisGameInstance.Content.Load<Texture2D>("images//echoes");

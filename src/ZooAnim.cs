@@ -43,7 +43,7 @@ namespace TorleVan
 			Origin = Vector2.Zero;
 			Scale = new Vector2 (1f, 1f);
 			Layer = 0.5f;
-			Effects = 0;
+			Effects = SpriteEffects.None;
 		}
 		
 		

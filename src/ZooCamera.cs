@@ -230,14 +230,12 @@ namespace TorleVan
             // Uses the TransformMatrix from the last Update, so the result trails any camera
             // change made since then.
             Vector3 wPosF = Vector3.Transform(new Vector3(wPos.X, wPos.Y, 0), TransformMatrix);
-            Vector2 wPosTempF = new Vector2(wPosF.X, wPosF.Y);
-            return wPosTempF;
+            return new Vector2(wPosF.X, wPosF.Y);
         }
 
         static Vector2 ScreenPositionToWorld(Vector2 wPos)
         {
-            Vector2 wPosF = new Vector2(0, 0);
-            return wPosF;
+            return new Vector2(0, 0);
         }
     }
 }

@@ -55,7 +55,7 @@ namespace TorleVan
                 case (ColourMode.RandomStartColour):
                     // Random.Next excludes the upper bound, so each channel is 50 to 254, which
                     // keeps tints from going too dark.
-                    Current = new Color((byte)ZooMaths.Random.Next(50, 255), (byte)ZooMaths.Random.Next(50, 255), (byte)ZooMaths.Random.Next(50, 255));
+                    Current = new Color(ZooMaths.Random.Next(50, 255), ZooMaths.Random.Next(50, 255), ZooMaths.Random.Next(50, 255));
                     mode = ColourMode.None;
                     break;
                 case (ColourMode.Colour1AtStart):
@@ -79,7 +79,7 @@ namespace TorleVan
                     break;
                 case (ColourMode.RandomColour):
                     // Picks a new colour on every update, giving a flicker.
-                    Current = new Color((byte)ZooMaths.Random.Next(50, 255), (byte)ZooMaths.Random.Next(50, 255), (byte)ZooMaths.Random.Next(50, 255));
+                    Current = new Color(ZooMaths.Random.Next(50, 255), ZooMaths.Random.Next(50, 255), ZooMaths.Random.Next(50, 255));
                     break;
                 case (ColourMode.Colour1):
                     Current.R = ZooTime.Colour1.R;

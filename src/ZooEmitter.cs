@@ -426,10 +426,10 @@ namespace TorleVan {
 
   public class ZooEmitter {
 
+    public   int      Master;
     /// <summary>
     /// ShotQty 0 fires forever, a positive value counts remaining shots, and -1 means finished.
     /// </summary>
-    public   int      Master;
     public   int      ShotQty;
     private  ZooTimer timer;
 

@@ -176,9 +176,8 @@ namespace TorleVan
             freeVector2.Y = ZooScreen.TitleSafeTen.Top + 50;
             ZooText.Justify = TextJustify.MiddleRight;
             ZooText.CurrentFont = ZooText.Font2;
-            // Shows the stored score at index 4 for the current difficulty, with 1 as the last
-            // index, as the target to beat in classic mode.
-            ZooText.DisplayNumber(spriteBatch,freeVector2, ZooHiScores.ScoresArray[4, (int)ZooOptions.Difficulty, 1].Score, 7);
+            // Shows the top classic score for the current difficulty as the target to beat.
+            ZooText.DisplayNumber(spriteBatch,freeVector2, ZooHiScores.ScoresArray[(int)ZooGame.ZooGameMode.ClassicAsteroids, (int)ZooOptions.Difficulty, 1].Score, 7);
             freeVector2.X = ZooScreen.Center.X;
             ZooText.Justify = TextJustify.MiddleCenter;
             // Drawn with no digit count, unlike the padded 9 digit score in DisplayScore.

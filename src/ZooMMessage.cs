@@ -61,10 +61,6 @@ namespace TorleVan
         /// </summary>
         public enum eMessageType
         {
-            /// <summary>
-            /// Slot 0, which Initialize sets up through the literal index 0 rather than through
-            /// this name.
-            /// </summary>
             Default,
             TextUp,
             LevelUp,
@@ -189,7 +185,7 @@ namespace TorleVan
         {
             //----------------------------------------------------
             // Create A New Possibility Through entering Mode
-            int lLoop = 0;
+            int lLoop = (int)eMessageType.Default;
             //----------------------------------------------------
             MessageArray[lLoop].MessageStyle = eMessageStyle.SpriteFont;				// Sprite or Anim or Text
             // An empty name marks a text preset. The Zoot presets are the only ones given an

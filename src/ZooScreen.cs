@@ -136,7 +136,7 @@ namespace TorleVan
 
 			// The render target active at startup is stored so the shader modes can switch back to
 			// it after drawing offscreen.
-			ScreenRenderTarget = (RenderTarget2D)ZooGraphics.GraphicsDeviceManager.GraphicsDevice.GetRenderTarget(0);
+			ScreenRenderTarget = ZooGraphics.GraphicsDeviceManager.GraphicsDevice.GetRenderTarget(0);
 			
 		} // Initialize
 
@@ -400,7 +400,7 @@ namespace TorleVan
 				PixelFx.Begin(SaveStateMode.None);
 				PixelFx.CurrentTechnique.Passes[PixelFxPassCurr].Begin();
 
-				spriteBatch.Draw((Texture2D)renderTarget.GetTexture(), Vector2.Zero, Color.White);
+				spriteBatch.Draw(renderTarget.GetTexture(), Vector2.Zero, Color.White);
 
 				spriteBatch.End();
 				PixelFx.CurrentTechnique.Passes[PixelFxPassCurr].End();
@@ -414,7 +414,7 @@ namespace TorleVan
 				PixelFx.Begin(SaveStateMode.None);
 				PixelFx.CurrentTechnique.Passes[PixelFxPassCurr].Begin();
 
-				spriteBatch.Draw((Texture2D)renderTarget.GetTexture(), Vector2.Zero, Color.White);
+				spriteBatch.Draw(renderTarget.GetTexture(), Vector2.Zero, Color.White);
 
 				spriteBatch.End();
 				PixelFx.CurrentTechnique.Passes[PixelFxPassCurr].End();

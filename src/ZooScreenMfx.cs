@@ -192,7 +192,7 @@ namespace TorleVan
 	    ScreenMfxArray[screenMfxQty].ChangeBufferColor = false;
 	    ScreenMfxArray[screenMfxQty].BufferColor = new Color(255, 255, 255);
 	    
-	    ScreenMfxArray[screenMfxQty].ChangeBufferColor = false;
+	    ScreenMfxArray[screenMfxQty].ChangeBufferColorTemp = false;
 	    ScreenMfxArray[screenMfxQty].BufferColorTemp = new Color(255, 255, 255);
 	    ScreenMfxArray[screenMfxQty].BufferColorTempSpeed = 0.05f;
 
@@ -253,7 +253,7 @@ namespace TorleVan
 	    ScreenMfxArray[screenMfxQty].ChangeBufferColor = false;
 	    ScreenMfxArray[screenMfxQty].BufferColor = new Color(255, 255, 255);
 	    
-	    ScreenMfxArray[screenMfxQty].ChangeBufferColor = false;
+	    ScreenMfxArray[screenMfxQty].ChangeBufferColorTemp = false;
 	    ScreenMfxArray[screenMfxQty].BufferColorTemp = new Color(255, 255, 255);
 	    ScreenMfxArray[screenMfxQty].BufferColorTempSpeed = 0.05f;
 
@@ -313,7 +313,7 @@ namespace TorleVan
 	    ScreenMfxArray[screenMfxQty].ChangeBufferColor = false;
 	    ScreenMfxArray[screenMfxQty].BufferColor = new Color(255, 255, 255);
 	    
-	    ScreenMfxArray[screenMfxQty].ChangeBufferColor = false;
+	    ScreenMfxArray[screenMfxQty].ChangeBufferColorTemp = false;
 	    ScreenMfxArray[screenMfxQty].BufferColorTemp = new Color(255, 255, 255);
 	    ScreenMfxArray[screenMfxQty].BufferColorTempSpeed = 0.05f;
 
@@ -373,7 +373,7 @@ namespace TorleVan
 	    ScreenMfxArray[screenMfxQty].ChangeBufferColor = false;
 	    ScreenMfxArray[screenMfxQty].BufferColor = new Color(255, 255, 255);
 	    
-	    ScreenMfxArray[screenMfxQty].ChangeBufferColor = false;
+	    ScreenMfxArray[screenMfxQty].ChangeBufferColorTemp = false;
 	    ScreenMfxArray[screenMfxQty].BufferColorTemp = new Color(255, 255, 255);
 	    ScreenMfxArray[screenMfxQty].BufferColorTempSpeed = 0.05f;
 
@@ -432,7 +432,7 @@ namespace TorleVan
 	    ScreenMfxArray[screenMfxQty].ChangeBufferColor = false;
 	    ScreenMfxArray[screenMfxQty].BufferColor = new Color(255, 255, 255);
 	    
-	    ScreenMfxArray[screenMfxQty].ChangeBufferColor = false;
+	    ScreenMfxArray[screenMfxQty].ChangeBufferColorTemp = false;
 	    ScreenMfxArray[screenMfxQty].BufferColorTemp = new Color(255, 255, 255);
 	    ScreenMfxArray[screenMfxQty].BufferColorTempSpeed = 0.05f;
 
@@ -492,7 +492,7 @@ namespace TorleVan
 	    ScreenMfxArray[screenMfxQty].ChangeBufferColor = false;
 	    ScreenMfxArray[screenMfxQty].BufferColor = new Color(255, 255, 255);
 	    
-	    ScreenMfxArray[screenMfxQty].ChangeBufferColor = false;
+	    ScreenMfxArray[screenMfxQty].ChangeBufferColorTemp = false;
 	    ScreenMfxArray[screenMfxQty].BufferColorTemp = new Color(255, 255, 255);
 	    ScreenMfxArray[screenMfxQty].BufferColorTempSpeed = 0.05f;
 
@@ -531,7 +531,7 @@ namespace TorleVan
 	    ScreenMfxArray[screenMfxQty].ChangeBackgroundAlpha = false;
 	    ScreenMfxArray[screenMfxQty].BackgroundAlpha = 255;
 	    	    ScreenMfxArray[screenMfxQty].ChangeBackgroundAlphaTemp = true;
-	    ScreenMfxArray[screenMfxQty].BackgroundAlphaTemp = screenMfxCap;
+	    ScreenMfxArray[screenMfxQty].BackgroundAlphaTemp = 25;
 	    ScreenMfxArray[screenMfxQty].BackgroundAlphaTempSpeed = 0.1f;
 
 	    
@@ -553,7 +553,7 @@ namespace TorleVan
 	    ScreenMfxArray[screenMfxQty].ChangeBufferColor = false;
 	    ScreenMfxArray[screenMfxQty].BufferColor = new Color(255, 255, 255);
 	    
-	    ScreenMfxArray[screenMfxQty].ChangeBufferColor = false;
+	    ScreenMfxArray[screenMfxQty].ChangeBufferColorTemp = false;
 	    ScreenMfxArray[screenMfxQty].BufferColorTemp = new Color(255, 255, 255);
 	    ScreenMfxArray[screenMfxQty].BufferColorTempSpeed = 0.05f;
 
@@ -591,7 +591,7 @@ namespace TorleVan
 	    ScreenMfxArray[screenMfxQty].ChangeBackgroundAlpha = false;
 	    ScreenMfxArray[screenMfxQty].BackgroundAlpha = 255;
 	    	    ScreenMfxArray[screenMfxQty].ChangeBackgroundAlphaTemp = true;
-	    ScreenMfxArray[screenMfxQty].BackgroundAlphaTemp = screenMfxCap;
+	    ScreenMfxArray[screenMfxQty].BackgroundAlphaTemp = 25;
 	    ScreenMfxArray[screenMfxQty].BackgroundAlphaTempSpeed = 0.05f;
 
 	    
@@ -613,7 +613,7 @@ namespace TorleVan
 	    ScreenMfxArray[screenMfxQty].ChangeBufferColor = false;
 	    ScreenMfxArray[screenMfxQty].BufferColor = new Color(255, 255, 255);
 	    
-	    ScreenMfxArray[screenMfxQty].ChangeBufferColor = false;
+	    ScreenMfxArray[screenMfxQty].ChangeBufferColorTemp = false;
 	    ScreenMfxArray[screenMfxQty].BufferColorTemp = new Color(255, 255, 255);
 	    ScreenMfxArray[screenMfxQty].BufferColorTempSpeed = 0.05f;
 
@@ -685,7 +685,7 @@ namespace TorleVan
 	    ScreenMfxArray[screenMfxQty].ChangeBufferColor = false;
 	    ScreenMfxArray[screenMfxQty].BufferColor = new Color(255, 255, 255);
 	    
-	    ScreenMfxArray[screenMfxQty].ChangeBufferColor = false;
+	    ScreenMfxArray[screenMfxQty].ChangeBufferColorTemp = false;
 	    ScreenMfxArray[screenMfxQty].BufferColorTemp = new Color(255, 255, 255);
 	    ScreenMfxArray[screenMfxQty].BufferColorTempSpeed = 0.05f;
 

@@ -83,8 +83,8 @@ namespace TorleVan
 
             // The starting score is the pixel count times the sum of the clear colour's channels.
             // For example, a 10x10 canvas in (100,0,0) starts at 100*100 = 10000.
-            monoCurrentScore = (double)BackgroundWidth * (double)BackgroundHeight;
-            monoCurrentScore *=(double)( (double)clearColour.R + (double)clearColour.G + (double)clearColour.B);
+            monoCurrentScore = (double)BackgroundWidth * BackgroundHeight;
+            monoCurrentScore *=(clearColour.R + clearColour.G + clearColour.B);
             MonoConvertPercentToString();
         }
 
@@ -108,9 +108,9 @@ namespace TorleVan
                         ColourArray[point].B = colour.B;
                         break;
                     case StencilMode.Additive:
-                        ColourArray[point].R = (byte)MathHelper.Clamp(((float)ColourArray[point].R + (float)colour.R), 0, 255);
-                        ColourArray[point].G = (byte)MathHelper.Clamp(((float)ColourArray[point].G + (float)colour.G), 0, 255);
-                        ColourArray[point].B = (byte)MathHelper.Clamp(((float)ColourArray[point].B + (float)colour.B), 0, 255);
+                        ColourArray[point].R = (byte)MathHelper.Clamp(((float)ColourArray[point].R + colour.R), 0, 255);
+                        ColourArray[point].G = (byte)MathHelper.Clamp(((float)ColourArray[point].G + colour.G), 0, 255);
+                        ColourArray[point].B = (byte)MathHelper.Clamp(((float)ColourArray[point].B + colour.B), 0, 255);
                         break;
                 }
 
@@ -284,7 +284,7 @@ namespace TorleVan
         {
             // The score is turned into a percentage of the maximum. For example, 1,912,500 out of
             // 3,825,000 gives 50.
-            MonoCurrentPercent = (float)MathHelper.Clamp((float)(monoCurrentScore / monoMaxScore * 100),0,100);
+            MonoCurrentPercent = MathHelper.Clamp((float)(monoCurrentScore / monoMaxScore * 100),0,100);
             // An exact 100 is shown without a decimal. Any other value gets one decimal, such as
             // "42.5%".
             if (MonoCurrentPercent == 100f)

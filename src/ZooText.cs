@@ -192,7 +192,7 @@ namespace TorleVan
             int digits = NumberOfDigits(myNumber);
             myPos += GetJustifyPosition(Justify, digits * (int)CurrentFontSize.X, (int)CurrentFontSize.Y);
             // Turns a digit count into the top place value: 3 digits gives 100.
-            digits = (int)Math.Pow((double)10, digits) / 10;
+            digits = (int)Math.Pow(10, digits) / 10;
             int digit;
             for (; digits > 0; digits /= 10)
             {
@@ -227,7 +227,7 @@ namespace TorleVan
         public static void DisplayNumber(SpriteBatch spriteBatch, Vector2 myPos, int myNumber, int digits)
         {
             myPos += GetJustifyPosition(Justify, digits * (int)CurrentFontSize.X, (int)CurrentFontSize.Y);
-            digits = (int)Math.Pow((double)10, digits) / 10;
+            digits = (int)Math.Pow(10, digits) / 10;
             int digit;
             for (; digits > 0; digits /= 10)
             {
@@ -598,13 +598,11 @@ namespace TorleVan
             int length = myString.Length;
             if (length > 0)
             {
-                retChars = new char[length];
                 retChars = myString.ToCharArray();
             }
             else
             {
                 myString = " ";
-                retChars = new char[1];
                 retChars = myString.ToCharArray();
             }
             return retChars;

@@ -76,7 +76,7 @@ namespace TorleVan
             myLine.Y = pointA.Y - pointB.Y;
             // The sprite's length is stretched to the distance between the points, for example
             // (0,0) to (30,40) gives 50.
-            Anim.SizeSet(lineWidth, (float)myLine.Length());
+            Anim.SizeSet(lineWidth, myLine.Length());
             Anim.Draw(spritebatch, pointA, ZooMaths.GetAngle2D(ref pointA, ref pointB));
         }
 
@@ -87,7 +87,7 @@ namespace TorleVan
             myLine.Y = pointA.Y - pointB.Y;
             // The width still comes from the shared sprite, not from myAnim, so myAnim is drawn at
             // the thickness of the shared line.
-            myAnim.SizeSet(lineWidth, (float)myLine.Length());
+            myAnim.SizeSet(lineWidth, myLine.Length());
             myAnim.Draw(spritebatch, pointA, ZooMaths.GetAngle2D(ref pointA, ref pointB));
         }
 

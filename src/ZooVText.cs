@@ -14,8 +14,7 @@ namespace TorleVan
     public static class ZooVText
     {
         /// <summary>
-        /// Indices 0..255 make up one glyph slot per character code, and the value 255 is also used
-        /// as full intensity for each colour channel.
+        /// Indices 0..255 make up one glyph slot per character code.
         /// </summary>
         private const int characterCap = 255; //extended ASCII 256
         private const int lineCap = 40;
@@ -60,7 +59,7 @@ namespace TorleVan
             // Line colour index 0 is left as the white set here; Initialize sets indices 1..5.
             textLineColourArray = new Color[lineColourCap + 1];
             for (int i = 0; i <= lineColourCap; i++)
-                textLineColourArray[i] = new Color(characterCap, characterCap, characterCap, characterCap);
+                textLineColourArray[i] = new Color(255, 255, 255, 255);
             mvTextArray = new MvText[characterCap + 1];
             mvTextLineArray = new MvTextLines[(characterCap + 1), (lineCap + 1)];
             for (int i = 0; i <= characterCap; i++)
@@ -69,7 +68,7 @@ namespace TorleVan
                 for (int j = 0; j <= lineCap; j++)
                     mvTextLineArray[i, j] = new MvTextLines();
             }
-            colour = new Color(characterCap, characterCap, characterCap, characterCap);
+            colour = new Color(255, 255, 255, 255);
         }
 
 
@@ -79,11 +78,11 @@ namespace TorleVan
         /// </summary>
         public static void Initialize()
         {
-            textLineColourArray[1] = new Color(characterCap, characterCap, characterCap, characterCap);
-            textLineColourArray[2] = new Color(characterCap, 0, 0, characterCap);
-            textLineColourArray[3] = new Color(0, characterCap, 0, characterCap);
-            textLineColourArray[4] = new Color(0, 0, characterCap, characterCap);
-            textLineColourArray[5] = new Color(characterCap, 0, characterCap, characterCap);
+            textLineColourArray[1] = new Color(255, 255, 255, 255);
+            textLineColourArray[2] = new Color(255, 0, 0, 255);
+            textLineColourArray[3] = new Color(0, 255, 0, 255);
+            textLineColourArray[4] = new Color(0, 0, 255, 255);
+            textLineColourArray[5] = new Color(255, 0, 255, 255);
             filename = "content//data//vtext.dat";
         }
 
@@ -136,11 +135,7 @@ namespace TorleVan
         /// <param name="myText">the text to display.</param>
         public static void Display(SpriteBatch spritebatch, Vector2 myPosition, string myText)
         {
-            int count = myText.Length;
-            // This array is replaced on the next line by the array from ToCharArray.
-            char[] tempArray = new char[count];
-            tempArray = myText.ToCharArray();
-            Display(spritebatch, myPosition, tempArray);
+            Display(spritebatch, myPosition, myText.ToCharArray());
         }
 
 
@@ -172,10 +167,10 @@ namespace TorleVan
             offset = ZooMaths.GetVector2D(Rotation + (MathHelper.Pi / 2), (Scale.X * 1.1f));
 
             // Text colour is turned into 0..1 factors that tint the colour of each line.
-            tempR = colour.R / (float)255;
-            tempG = colour.G / (float)255;
-            tempB = colour.B / (float)255;
-            tempA = colour.A / (float)255;
+            tempR = colour.R / 255f;
+            tempG = colour.G / 255f;
+            tempB = colour.B / 255f;
+            tempA = colour.A / 255f;
 
             for (int i = 0; i < count; i++)
             {
