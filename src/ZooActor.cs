@@ -70,7 +70,7 @@ namespace TorleVan
             public float ParentOffsetAngle;
             public float ParentOffsetDistance;
             public float ParentRotateVal;
-            public float ParrentAttractVal;
+            public float ParentAttractVal;
             public bool ParentDeathKill;
             public int ParentDeathBecome;            
 
@@ -193,7 +193,7 @@ namespace TorleVan
                 ParentIndex = 0;
                 ParentOffsetMode = ZooMActor.MActorArray[myMaster].ParentOffsetMode;
                 ParentRotateVal = ZooMActor.MActorArray[myMaster].ParentRotateVal.RandomFloat();
-                ParrentAttractVal = ZooMActor.MActorArray[myMaster].ParentAttractVal.RandomFloat();
+                ParentAttractVal = ZooMActor.MActorArray[myMaster].ParentAttractVal.RandomFloat();
                 ParentDeathKill = ZooMActor.MActorArray[myMaster].ParentDeathKill;
                 ParentDeathBecome = ZooMActor.MActorArray[myMaster].ParentDeathBecome.ID;
             }
@@ -532,7 +532,7 @@ namespace TorleVan
                                 if (ActorArray[i].ParentIndex != 0) { ActorArray[i].Position = (ActorArray[ActorArray[i].ParentIndex].Position + ZooMaths.GetVector2D(ActorArray[i].ParentOffsetAngle, ActorArray[i].ParentOffsetDistance)); performUpdate = false; }
                                 break;
                             case ZooActorParentMode.Curve:
-                                if (ActorArray[i].ParentIndex != 0) { tempParentOffset = (ActorArray[ActorArray[i].ParentIndex].Position + ZooMaths.GetVector2D(ActorArray[i].ParentOffsetAngle, ActorArray[i].ParentOffsetDistance)); tempParentAngle = ZooMaths.GetAngle2D(ref ActorArray[i].Position, ref tempParentOffset); tempParentAngle = ZooMaths.CurveAngle(tempParentAngle, ActorArray[i].Angle, ActorArray[i].ParrentAttractVal); ActorArray[i].AngleSet(tempParentAngle); }
+                                if (ActorArray[i].ParentIndex != 0) { tempParentOffset = (ActorArray[ActorArray[i].ParentIndex].Position + ZooMaths.GetVector2D(ActorArray[i].ParentOffsetAngle, ActorArray[i].ParentOffsetDistance)); tempParentAngle = ZooMaths.GetAngle2D(ref ActorArray[i].Position, ref tempParentOffset); tempParentAngle = ZooMaths.CurveAngle(tempParentAngle, ActorArray[i].Angle, ActorArray[i].ParentAttractVal); ActorArray[i].AngleSet(tempParentAngle); }
                                 break;
                             case ZooActorParentMode.OrbitFixed:
                                 // The orbit step is added once per frame without game-time
@@ -540,25 +540,25 @@ namespace TorleVan
                                 if (ActorArray[i].ParentIndex != 0) { ActorArray[i].ParentOffsetAngle += ActorArray[i].ParentRotateVal; ActorArray[i].Position = (ActorArray[ActorArray[i].ParentIndex].Position + ZooMaths.GetVector2D(ActorArray[i].ParentOffsetAngle, ActorArray[i].ParentOffsetDistance)); performUpdate = false; }
                                 break;
                             case ZooActorParentMode.OrbitCurve:
-                                if (ActorArray[i].ParentIndex != 0) { ActorArray[i].ParentOffsetAngle += ActorArray[i].ParentRotateVal; tempParentOffset = (ActorArray[ActorArray[i].ParentIndex].Position + ZooMaths.GetVector2D(ActorArray[i].ParentOffsetAngle, ActorArray[i].ParentOffsetDistance)); tempParentAngle = ZooMaths.GetAngle2D(ref ActorArray[i].Position, ref tempParentOffset); tempParentAngle = ZooMaths.CurveAngle(tempParentAngle, ActorArray[i].Angle, ActorArray[i].ParrentAttractVal); ActorArray[i].AngleSet(tempParentAngle); }
+                                if (ActorArray[i].ParentIndex != 0) { ActorArray[i].ParentOffsetAngle += ActorArray[i].ParentRotateVal; tempParentOffset = (ActorArray[ActorArray[i].ParentIndex].Position + ZooMaths.GetVector2D(ActorArray[i].ParentOffsetAngle, ActorArray[i].ParentOffsetDistance)); tempParentAngle = ZooMaths.GetAngle2D(ref ActorArray[i].Position, ref tempParentOffset); tempParentAngle = ZooMaths.CurveAngle(tempParentAngle, ActorArray[i].Angle, ActorArray[i].ParentAttractVal); ActorArray[i].AngleSet(tempParentAngle); }
                                 break;
                             case ZooActorParentMode.ToParentAngleFixed:
                                 if (ActorArray[i].ParentIndex != 0) { tempParentAngle = ActorArray[ActorArray[i].ParentIndex].Angle + ActorArray[i].ParentOffsetAngle; ActorArray[i].Position = (ActorArray[ActorArray[i].ParentIndex].Position + ZooMaths.GetVector2D(tempParentAngle, ActorArray[i].ParentOffsetDistance)); performUpdate = false; }
                                 break;
                             case ZooActorParentMode.ToParentAngleCurve:
-                                if (ActorArray[i].ParentIndex != 0) { tempParentAngle = ActorArray[ActorArray[i].ParentIndex].Angle + ActorArray[i].ParentOffsetAngle; tempParentOffset = (ActorArray[ActorArray[i].ParentIndex].Position + ZooMaths.GetVector2D(tempParentAngle, ActorArray[i].ParentOffsetDistance)); tempParentAngle = ZooMaths.GetAngle2D(ref ActorArray[i].Position, ref tempParentOffset); tempParentAngle = ZooMaths.CurveAngle(tempParentAngle, ActorArray[i].Angle, ActorArray[i].ParrentAttractVal); ActorArray[i].AngleSet(tempParentAngle); }
+                                if (ActorArray[i].ParentIndex != 0) { tempParentAngle = ActorArray[ActorArray[i].ParentIndex].Angle + ActorArray[i].ParentOffsetAngle; tempParentOffset = (ActorArray[ActorArray[i].ParentIndex].Position + ZooMaths.GetVector2D(tempParentAngle, ActorArray[i].ParentOffsetDistance)); tempParentAngle = ZooMaths.GetAngle2D(ref ActorArray[i].Position, ref tempParentOffset); tempParentAngle = ZooMaths.CurveAngle(tempParentAngle, ActorArray[i].Angle, ActorArray[i].ParentAttractVal); ActorArray[i].AngleSet(tempParentAngle); }
                                 break;
                             case ZooActorParentMode.ToParentRotationFixed:
                                 if (ActorArray[i].ParentIndex != 0) { tempParentAngle = ActorArray[ActorArray[i].ParentIndex].Rotation.CurrentRotation + ActorArray[i].ParentOffsetAngle; ActorArray[i].Position = (ActorArray[ActorArray[i].ParentIndex].Position + ZooMaths.GetVector2D(tempParentAngle, ActorArray[i].ParentOffsetDistance)); performUpdate = false; }
                                 break;
                             case ZooActorParentMode.ToParentRotationCurve:
-                                if (ActorArray[i].ParentIndex != 0) { tempParentAngle = ActorArray[ActorArray[i].ParentIndex].Rotation.CurrentRotation + ActorArray[i].ParentOffsetAngle; tempParentOffset = (ActorArray[ActorArray[i].ParentIndex].Position + ZooMaths.GetVector2D(tempParentAngle, ActorArray[i].ParentOffsetDistance)); tempParentAngle = ZooMaths.GetAngle2D(ref ActorArray[i].Position, ref tempParentOffset); tempParentAngle = ZooMaths.CurveAngle(tempParentAngle, ActorArray[i].Angle, ActorArray[i].ParrentAttractVal); ActorArray[i].AngleSet(tempParentAngle); }
+                                if (ActorArray[i].ParentIndex != 0) { tempParentAngle = ActorArray[ActorArray[i].ParentIndex].Rotation.CurrentRotation + ActorArray[i].ParentOffsetAngle; tempParentOffset = (ActorArray[ActorArray[i].ParentIndex].Position + ZooMaths.GetVector2D(tempParentAngle, ActorArray[i].ParentOffsetDistance)); tempParentAngle = ZooMaths.GetAngle2D(ref ActorArray[i].Position, ref tempParentOffset); tempParentAngle = ZooMaths.CurveAngle(tempParentAngle, ActorArray[i].Angle, ActorArray[i].ParentAttractVal); ActorArray[i].AngleSet(tempParentAngle); }
                                 break;
                             case ZooActorParentMode.ToPlayerFixed:
                                 if (ActorArray[i].ParentIndex != 0) { tempParentAngle = ActorArray[ActorArray[i].ParentIndex].PlayerAngle + ActorArray[i].ParentOffsetAngle; ActorArray[i].Position = (ActorArray[ActorArray[i].ParentIndex].Position + ZooMaths.GetVector2D(tempParentAngle, ActorArray[i].ParentOffsetDistance)); performUpdate = false; }
                                 break;
                             case ZooActorParentMode.ToPlayerCurve:
-                                if (ActorArray[i].ParentIndex != 0) { tempParentAngle = ActorArray[ActorArray[i].ParentIndex].PlayerAngle + ActorArray[i].ParentOffsetAngle; tempParentOffset = (ActorArray[ActorArray[i].ParentIndex].Position + ZooMaths.GetVector2D(tempParentAngle, ActorArray[i].ParentOffsetDistance)); tempParentAngle = ZooMaths.GetAngle2D(ref ActorArray[i].Position, ref tempParentOffset); tempParentAngle = ZooMaths.CurveAngle(tempParentAngle, ActorArray[i].Angle, ActorArray[i].ParrentAttractVal); ActorArray[i].AngleSet(tempParentAngle); }
+                                if (ActorArray[i].ParentIndex != 0) { tempParentAngle = ActorArray[ActorArray[i].ParentIndex].PlayerAngle + ActorArray[i].ParentOffsetAngle; tempParentOffset = (ActorArray[ActorArray[i].ParentIndex].Position + ZooMaths.GetVector2D(tempParentAngle, ActorArray[i].ParentOffsetDistance)); tempParentAngle = ZooMaths.GetAngle2D(ref ActorArray[i].Position, ref tempParentOffset); tempParentAngle = ZooMaths.CurveAngle(tempParentAngle, ActorArray[i].Angle, ActorArray[i].ParentAttractVal); ActorArray[i].AngleSet(tempParentAngle); }
                                 break;
                         }
                         if (performUpdate)
@@ -985,7 +985,7 @@ namespace TorleVan
                     if (ActorArray[s].ParentIndex == index) 
                     {
                         ActorArray[s].ParentOffsetMode = ZooActorParentMode.None;
-                        ActorArray[s].ParrentAttractVal = 999.0f;
+                        ActorArray[s].ParentAttractVal = 999.0f;
                         ActorArray[s].ParentIndex = 0;
                         if (ActorArray[s].Active)
                         {

@@ -219,7 +219,7 @@ namespace TorleVan
             ZooText.Colour = new Color(255, 100, 255);
             ZooText.Alpha = 200;
 
-            ZooText.Display(spriteBatch, new Vector2(ZooScreen.Center.X, (float)y), "difficulty: " + ZooOptions.DiffficultyName[DisplayDifficulty]);
+            ZooText.Display(spriteBatch, new Vector2(ZooScreen.Center.X, (float)y), "difficulty: " + ZooOptions.DifficultyName[DisplayDifficulty]);
 
             y += 45;
 

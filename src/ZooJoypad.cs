@@ -366,7 +366,7 @@ namespace TorleVan
                     // recomputed from (0, 0).
                     if (LStick.Force != 0)
                         LStick.Angle = MathExtensions.Angle(LStick.Vector);
-                    LStick.Ddirection = 0;
+                    LStick.Direction = 0;
                     // Directions are only reported past half deflection. Anything at or below 0.5
                     // leaves the direction at 0, meaning none.
                     if (LStick.Force > 0.5)
@@ -376,45 +376,45 @@ namespace TorleVan
                         // sectors then count upward with the angle. When ranges meet at a shared
                         // edge, a later test overwrites an earlier one.
                         if (ZooMaths.RangeAngle(LStick.Angle, 5.89f, 0.39f))
-                            LStick.Ddirection = 1;
+                            LStick.Direction = 1;
                         if (ZooMaths.RangeAngle(LStick.Angle, 0.39f, 1.17f))
-                          LStick.Ddirection = 2;
+                          LStick.Direction = 2;
                         if (ZooMaths.RangeAngle(LStick.Angle, 1.17f, 1.96f))
-                          LStick.Ddirection = 3;
+                          LStick.Direction = 3;
                         if (ZooMaths.RangeAngle(LStick.Angle, 1.96f, 2.74f))
-                          LStick.Ddirection = 4;
+                          LStick.Direction = 4;
                         if (ZooMaths.RangeAngle(LStick.Angle, 2.74f, 3.53f))
-                          LStick.Ddirection = 5;
+                          LStick.Direction = 5;
                         if (ZooMaths.RangeAngle(LStick.Angle, 3.53f, 4.31f))
-                          LStick.Ddirection = 6;
+                          LStick.Direction = 6;
                         if (ZooMaths.RangeAngle(LStick.Angle, 4.31f, 5.10f))
-                          LStick.Ddirection = 7;
+                          LStick.Direction = 7;
                         if (ZooMaths.RangeAngle(LStick.Angle, 5.10f, 5.89f))
-                          LStick.Ddirection = 8;
+                          LStick.Direction = 8;
                     }
                     // This uses the same eight-sector scheme as the left stick.
                     RStick.Force = RStick.Vector.Length();
                     if (RStick.Force != 0)
                         RStick.Angle = MathExtensions.Angle(RStick.Vector);
-                    RStick.Ddirection = 0;
+                    RStick.Direction = 0;
                     if (RStick.Force > 0.5)
                     {
                         if (ZooMaths.RangeAngle(RStick.Angle, 5.89f, 0.39f))
-                            RStick.Ddirection = 1;
+                            RStick.Direction = 1;
                         if (ZooMaths.RangeAngle(RStick.Angle, 0.39f, 1.17f))
-                            RStick.Ddirection = 2;
+                            RStick.Direction = 2;
                         if (ZooMaths.RangeAngle(RStick.Angle, 1.17f, 1.96f))
-                            RStick.Ddirection = 3;
+                            RStick.Direction = 3;
                         if (ZooMaths.RangeAngle(RStick.Angle, 1.96f, 2.74f))
-                            RStick.Ddirection = 4;
+                            RStick.Direction = 4;
                         if (ZooMaths.RangeAngle(RStick.Angle, 2.74f, 3.53f))
-                            RStick.Ddirection = 5;
+                            RStick.Direction = 5;
                         if (ZooMaths.RangeAngle(RStick.Angle, 3.53f, 4.31f))
-                            RStick.Ddirection = 6;
+                            RStick.Direction = 6;
                         if (ZooMaths.RangeAngle(RStick.Angle, 4.31f, 5.10f))
-                            RStick.Ddirection = 7;
+                            RStick.Direction = 7;
                         if (ZooMaths.RangeAngle(RStick.Angle, 5.10f, 5.89f))
-                            RStick.Ddirection = 8;
+                            RStick.Direction = 8;
                     }
 
                     // While the hold timer runs the level stays constant. After it expires the
@@ -456,9 +456,9 @@ namespace TorleVan
                     // AnyInput also counts the four cardinal D-pad directions and any stick past
                     // the direction threshold. The diagonal D-pad states are not checked here.
                     AnyInput = AnyButton.IsPressed || DpadUp.IsPressed || DpadDown.IsPressed || DpadLeft.IsPressed || DpadRight.IsPressed;
-                    if (RStick.Ddirection != 0)
+                    if (RStick.Direction != 0)
                         AnyInput = true;
-                    if (LStick.Ddirection != 0)
+                    if (LStick.Direction != 0)
                         AnyInput = true;
                 }
             }
@@ -515,13 +515,13 @@ namespace TorleVan
             {
                 /// <summary>
                 /// Vector holds the raw thumbstick value from -1 to 1 on each axis. Force is its
-                /// length, and Ddirection is 0 for none or 1 to 8 by sector.
+                /// length, and Direction is 0 for none or 1 to 8 by sector.
                 /// </summary>
                 public Vector2 Vector;
                 public Vector2 LastVector;
                 public float Angle;
                 public float Force;
-                public int Ddirection;
+                public int Direction;
 
                 public ZooStickState()
                 {

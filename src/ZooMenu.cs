@@ -26,8 +26,8 @@ namespace TorleVan
         public enum MenuList { None, Pause, Main, HiScores, HiScoresEOG, Instructions, Zoots, Credits, Options };
 
         private static MenuList currentMenu;
-        private static int currentMenuCaterory;
-        private static int currentCaterory;
+        private static int currentMenuCategory;
+        private static int currentCategory;
 
         public class MenuNameList
         {
@@ -430,32 +430,32 @@ namespace TorleVan
                 {
                     if (inputUp)
                     {
-                        currentMenuCaterory = ZooMaths.Clamp(currentMenuCaterory - 1, 1, menuArray[(int)currentMenu].CategoryQty);
+                        currentMenuCategory = ZooMaths.Clamp(currentMenuCategory - 1, 1, menuArray[(int)currentMenu].CategoryQty);
                         movementDelay.Start(ZooTimer.TimerType.RealTime, 200);
                         ZooSound.Play(soundMove.ID);
                     }
                     if (inputDown)
                     {
-                        currentMenuCaterory = ZooMaths.Clamp(currentMenuCaterory + 1, 1, menuArray[(int)currentMenu].CategoryQty);
+                        currentMenuCategory = ZooMaths.Clamp(currentMenuCategory + 1, 1, menuArray[(int)currentMenu].CategoryQty);
                         movementDelay.Start(ZooTimer.TimerType.RealTime, 200);
                         ZooSound.Play(soundMove.ID);
                     }
                     // Re-read after moving so that select acts on the row now highlighted.
-                    currentCaterory = menuArray[(int)currentMenu].CategoryList[currentMenuCaterory];
+                    currentCategory = menuArray[(int)currentMenu].CategoryList[currentMenuCategory];
 
                     if (inputSelect)
                     {
                         // These page numbers must match the image order loaded in LoadContent.
-                        if (currentCaterory == catInstructionsControls) currentInstruction = 1;
-                        if (currentCaterory == catInstructionsDisplay) currentInstruction = 2;
-                        if (currentCaterory == catInstructionsScores) currentInstruction = 3;
-                        if (currentCaterory == catInstructionsZoots) currentInstruction = 4;
-                        if (currentCaterory == catInstructionsEchoes) currentInstruction = 5;
-                        if (currentCaterory == catInstructionsTimeAttack) currentInstruction = 6;
-                        if (currentCaterory == catInstructionsSurvivor) currentInstruction = 7;
-                        if (currentCaterory == catInstructionsClassic) currentInstruction = 8;
-                        if (currentCaterory == catInstructionsMeteorStorm) currentInstruction = 10;
-                        if (currentCaterory == catInstructionsAsteroidBelt) currentInstruction = 9;
+                        if (currentCategory == catInstructionsControls) currentInstruction = 1;
+                        if (currentCategory == catInstructionsDisplay) currentInstruction = 2;
+                        if (currentCategory == catInstructionsScores) currentInstruction = 3;
+                        if (currentCategory == catInstructionsZoots) currentInstruction = 4;
+                        if (currentCategory == catInstructionsEchoes) currentInstruction = 5;
+                        if (currentCategory == catInstructionsTimeAttack) currentInstruction = 6;
+                        if (currentCategory == catInstructionsSurvivor) currentInstruction = 7;
+                        if (currentCategory == catInstructionsClassic) currentInstruction = 8;
+                        if (currentCategory == catInstructionsMeteorStorm) currentInstruction = 10;
+                        if (currentCategory == catInstructionsAsteroidBelt) currentInstruction = 9;
                     }
                 }
                 else
@@ -529,27 +529,27 @@ namespace TorleVan
             {
                 if (inputUp)
                 {
-                    currentMenuCaterory--;
+                    currentMenuCategory--;
                     // Clamped rather than wrapped, so the cursor stops at the first and last rows.
-                    currentMenuCaterory = ZooMaths.Clamp(currentMenuCaterory, 1, menuArray[(int)currentMenu].CategoryQty);
+                    currentMenuCategory = ZooMaths.Clamp(currentMenuCategory, 1, menuArray[(int)currentMenu].CategoryQty);
                     movementDelay.Start(ZooTimer.TimerType.RealTime, 200);
                     ZooSound.Play(soundMove.ID);
                 }
                 if (inputDown)
                 {
-                    currentMenuCaterory++;
-                    currentMenuCaterory = ZooMaths.Clamp(currentMenuCaterory, 1, menuArray[(int)currentMenu].CategoryQty);
+                    currentMenuCategory++;
+                    currentMenuCategory = ZooMaths.Clamp(currentMenuCategory, 1, menuArray[(int)currentMenu].CategoryQty);
                     movementDelay.Start(ZooTimer.TimerType.RealTime, 200);
                     ZooSound.Play(soundMove.ID);
                 }
-                currentCaterory = menuArray[(int)currentMenu].CategoryList[currentMenuCaterory];
+                currentCategory = menuArray[(int)currentMenu].CategoryList[currentMenuCategory];
 
-                switch (categoryArray[currentCaterory].CategoryType)
+                switch (categoryArray[currentCategory].CategoryType)
                 {
                     case MenuCategoryType.Button:
                         // A category with several options cycles its value with left and right. A
                         // single-option category acts as a button on select.
-                        if (categoryArray[currentCaterory].OptionQty > 1)
+                        if (categoryArray[currentCategory].OptionQty > 1)
                         {
                             // Needs an expired delay on top of the check in InputUpdate, because a
                             // press on this frame may already have restarted the timer through up
@@ -559,12 +559,12 @@ namespace TorleVan
                                 if (inputLeft)
                                 {
                                     movementDelay.Start(ZooTimer.TimerType.RealTime, 200);
-                                    categoryArray[currentCaterory].CurrentOption--;
+                                    categoryArray[currentCategory].CurrentOption--;
                                     // Wraps around, so left from option 1 goes to the last option
                                     // and right from the last goes back to 1.
-                                    if (categoryArray[currentCaterory].CurrentOption < 1)
+                                    if (categoryArray[currentCategory].CurrentOption < 1)
                                     {
-                                        categoryArray[currentCaterory].CurrentOption = categoryArray[currentCaterory].OptionQty;
+                                        categoryArray[currentCategory].CurrentOption = categoryArray[currentCategory].OptionQty;
                                     }
                                     ZooSound.Play(soundSelect.ID);
                                     // The background flash is skipped while paused so the frozen
@@ -577,10 +577,10 @@ namespace TorleVan
                                 if (inputRight)
                                 {
                                     movementDelay.Start(ZooTimer.TimerType.RealTime, 200);
-                                    categoryArray[currentCaterory].CurrentOption++;
-                                    if (categoryArray[currentCaterory].CurrentOption > categoryArray[currentCaterory].OptionQty)
+                                    categoryArray[currentCategory].CurrentOption++;
+                                    if (categoryArray[currentCategory].CurrentOption > categoryArray[currentCategory].OptionQty)
                                     {
-                                        categoryArray[currentCaterory].CurrentOption = 1;
+                                        categoryArray[currentCategory].CurrentOption = 1;
                                     }
                                     ZooSound.Play(soundSelect.ID);
                                     if (currentMenu != MenuList.Pause)
@@ -597,13 +597,13 @@ namespace TorleVan
                             {
                                 ZooScreen.BufferAlpha = 255;
                             }
-                            if (currentCaterory == catExit)
+                            if (currentCategory == catExit)
                             {
                                 ZooRunState.CurrentState = ZooRunState.RunState.TorleVanExit;
                                 // Clears actors as the run state switches to exit.
                                 ZooActor.DeleteAll();
                             }
-                            if (currentCaterory == catStart)
+                            if (currentCategory == catStart)
                             {
                                 // In trial mode only the modes listed below start. Any other
                                 // selection leaves the state unchanged. The matching lock and
@@ -638,22 +638,22 @@ namespace TorleVan
                                     }
                                 }
                             }
-                            if (currentCaterory == catInstructions)
+                            if (currentCategory == catInstructions)
                             {
                                 ChangeMenu(MenuList.Instructions);
                                 currentInstruction = 0;
                             }
-                            if (currentCaterory == catCredits)
+                            if (currentCategory == catCredits)
                             {
                                 ChangeMenu(MenuList.Credits);
                             }
-                            if (currentCaterory == catHiScores)
+                            if (currentCategory == catHiScores)
                             {
                                 ZooHiScores.DisplayGameMode = (int)GetCurrentOption(catGameMode);
                                 ZooHiScores.DisplayDifficulty = (int)GetCurrentOption(catDifficulty);
                                 ChangeMenu(MenuList.HiScores);
                             }
-                            if (currentCaterory == catZoots)
+                            if (currentCategory == catZoots)
                             {
                                 ZooScreen.BufferAlpha = 0;
                                 ZooTrial.CurrentZootDisplayIndex = 1;
@@ -672,21 +672,21 @@ namespace TorleVan
                                 }
                                 ChangeMenu(MenuList.Zoots);
                             }
-                            if (currentCaterory == catOptions)
+                            if (currentCategory == catOptions)
                             {
                                 ChangeMenu(MenuList.Options);
                             }
-                            if (currentCaterory == catPauseOptions)
+                            if (currentCategory == catPauseOptions)
                             {
                                 ChangeMenu(MenuList.Options);
                             }
                             // Resume and end game are only reachable from the pause menu, because
                             // only that menu lists them.
-                            if (currentCaterory == catResume)
+                            if (currentCategory == catResume)
                             {
                                 ZooRunState.PauseResume();
                             }
-                            if (currentCaterory == catEndGame)
+                            if (currentCategory == catEndGame)
                             {
                                 // Resets the joypad before switching so the select press does not
                                 // carry into the main menu.
@@ -702,7 +702,7 @@ namespace TorleVan
                     case MenuCategoryType.Slider:
                         if (inputLeft)
                         {
-                            categoryArray[currentCaterory].CurrentSliderValue = categoryArray[currentCaterory].SliderRange.Clamp(categoryArray[currentCaterory].CurrentSliderValue - categoryArray[currentCaterory].SliderStep);
+                            categoryArray[currentCategory].CurrentSliderValue = categoryArray[currentCategory].SliderRange.Clamp(categoryArray[currentCategory].CurrentSliderValue - categoryArray[currentCategory].SliderStep);
                             ZooSound.Play(soundSelect.ID);
                             if (currentMenu != MenuList.Pause)
                             {
@@ -711,7 +711,7 @@ namespace TorleVan
                         }
                         if (inputRight)
                         {
-                            categoryArray[currentCaterory].CurrentSliderValue = categoryArray[currentCaterory].SliderRange.Clamp(categoryArray[currentCaterory].CurrentSliderValue + categoryArray[currentCaterory].SliderStep);
+                            categoryArray[currentCategory].CurrentSliderValue = categoryArray[currentCategory].SliderRange.Clamp(categoryArray[currentCategory].CurrentSliderValue + categoryArray[currentCategory].SliderStep);
                             ZooSound.Play(soundSelect.ID);
                             if (currentMenu != MenuList.Pause)
                             {
@@ -852,20 +852,20 @@ namespace TorleVan
             // while held. Buttons below are not delayed.
             if (movementDelay.IsExpired)
             {
-                // Ddirection 1, 5, 7 and 3 are read here as up, down, left and right.
-                if ((ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].LStick.Ddirection == 1) || (ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].DpadUp.IsPressed))
+                // Direction 1, 5, 7 and 3 are read here as up, down, left and right.
+                if ((ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].LStick.Direction == 1) || (ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].DpadUp.IsPressed))
                 {
                     inputUp = true;
                 }
-                if ((ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].LStick.Ddirection == 5) || (ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].DpadDown.IsPressed))
+                if ((ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].LStick.Direction == 5) || (ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].DpadDown.IsPressed))
                 {
                     inputDown = true;
                 }
-                if ((ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].LStick.Ddirection == 7) || (ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].DpadLeft.IsPressed))
+                if ((ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].LStick.Direction == 7) || (ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].DpadLeft.IsPressed))
                 {
                     inputLeft = true;
                 }
-                if ((ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].LStick.Ddirection == 3) || (ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].DpadRight.IsPressed))
+                if ((ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].LStick.Direction == 3) || (ZooJoypad.JoypadArray[(int)ZooPlayer.PlayerArray[1].JoypadIndex].DpadRight.IsPressed))
                 {
                     inputRight = true;
                 }
@@ -958,7 +958,7 @@ namespace TorleVan
                     ZooText.CurrentFont = ZooText.Font1;
 
                     // colours
-                    if (tempCat == currentCaterory)
+                    if (tempCat == currentCategory)
                     {
                         ZooText.Colour = new Color((byte) 100, (byte) 255, (byte) 100);
                         ZooText.Alpha = 255;
@@ -1004,7 +1004,7 @@ namespace TorleVan
                 ZooText.CurrentFont = ZooText.Font2;
                 ZooText.Colour = new Color((byte)255, (byte)100, (byte)255);
                 ZooText.Alpha = 255;
-                ZooText.Display(spriteBatch, new Vector2(ZooScreen.Center.X, menuY), optionArray[currentCaterory, categoryArray[currentCaterory].CurrentOption].Tip);
+                ZooText.Display(spriteBatch, new Vector2(ZooScreen.Center.X, menuY), optionArray[currentCategory, categoryArray[currentCategory].CurrentOption].Tip);
             }
 
             if (currentMenu == MenuList.Instructions)
@@ -1203,7 +1203,7 @@ namespace TorleVan
         {
             menuOffset = 1000;
             lastMenu = currentMenu;
-            lastCat = currentMenuCaterory;
+            lastCat = currentMenuCategory;
 
             if (myMenu == MenuList.Main)
             {
@@ -1225,7 +1225,7 @@ namespace TorleVan
                 lastCat = 1;
             }
             currentMenu = myMenu;
-            currentMenuCaterory = 1;
+            currentMenuCategory = 1;
             // Blocks directional repeat for 200 ms so a held stick does not move the new menu at
             // once.
             movementDelay.Start(ZooTimer.TimerType.RealTime, 200);
@@ -1254,7 +1254,7 @@ namespace TorleVan
                         ZooRunState.PauseResume();
                     }
                     currentMenu = lastMenu;
-                    currentMenuCaterory = lastCat;
+                    currentMenuCategory = lastCat;
                     // Uses a longer delay than forward navigation so a held direction does not
                     // skip rows on return.
                     movementDelay.Start(ZooTimer.TimerType.RealTime, 500);

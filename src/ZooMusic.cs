@@ -138,8 +138,8 @@ namespace TorleVan
 				MediaPlayer.GetVisualizationData(visualizationData);
 				
 				int triggerCount = 0;
-				float maxFreqVal = 0;
-				int totalSize = 0;
+				float threshold = 0;
+				int binIndex = 0;
 				
 				for (int index = 1; index <= VisualizationTriggerQty; index ++)
 				{
@@ -148,17 +148,17 @@ namespace TorleVan
 					{
 						// Incremented before use, so bins are read from 1 onward, not from each
 						// band's Min.
-						totalSize ++;
-						VisualizationTrigger[index].Value += visualizationData.Frequencies[totalSize];
+						binIndex ++;
+						VisualizationTrigger[index].Value += visualizationData.Frequencies[binIndex];
 					}
 					
 					// Threshold shrinks as more bins are read, from 1.0 down to 0.6 times the
 					// level.
-					maxFreqVal = 0.6f + ((256.0f - totalSize)/256.0f)*0.4f;
+					threshold = 0.6f + ((256.0f - binIndex)/256.0f)*0.4f;
 					
-					maxFreqVal = maxFreqVal * VisualizationTriggerValue * 25;
+					threshold = threshold * VisualizationTriggerValue * 25;
 					
-					if (VisualizationTrigger[index].Value > maxFreqVal)
+					if (VisualizationTrigger[index].Value > threshold)
 					{
 						VisualizationTrigger[index].Trigger = 1f;
 						triggerCount ++;

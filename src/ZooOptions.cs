@@ -21,7 +21,7 @@ namespace TorleVan
         /// Indexed by the int value of eDifficulty. Both have five entries in the same order, so
         /// changing one means changing the other.
         /// </summary>
-        public static string[] DiffficultyName = new string[5] { "<none>", "easy", "normal", "hard", "insane" }; // Enum to string limitation
+        public static string[] DifficultyName = new string[5] { "<none>", "easy", "normal", "hard", "insane" }; // Enum to string limitation
         public static float MusicVolume { get { return ZooMusic.Volume; } set { ZooMusic.Volume = value; } }
         public static float SoundVolume { get { return ZooSound.Volume; } set { ZooSound.Volume = value; } }
         public static eRumble Rumble = eRumble.High;

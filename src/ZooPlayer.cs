@@ -18,7 +18,7 @@ using Microsoft.Xna.Framework.Input;
             public  SignedInGamer   gamer;
             public GamerProfile Profile;
             public string GamerTag;
-            public string GamerMoto;
+            public string GamerMotto;
             public Texture2D GamerPicture;
 
             // ship & shield stuff
@@ -192,7 +192,7 @@ using Microsoft.Xna.Framework.Input;
                 this.Zoot               = new ZooTrialSub();
                 this.reloadTimer        = new ZooTimer();
                 this.GamerTag           = "Guest";
-                this.GamerMoto          = "...";
+                this.GamerMotto          = "...";
                 
             }
 
@@ -256,10 +256,10 @@ using Microsoft.Xna.Framework.Input;
                             // MovementSpeed 2 gives 350 + 300 = 650. The much smaller curve factor
                             // than classic mode's 4.0 changes how quickly velocity follows the
                             // stick.
-                            int speed = 350 + ((int)ZooOptions.MovementSpeed * 150);
+                            int topSpeed = 350 + ((int)ZooOptions.MovementSpeed * 150);
                             // movement
-                            this.Velocity.X         = ZooMaths.CurveValue(ZooJoypad.JoypadArray[(int)this.JoypadIndex].LStick.Vector.X * speed, this.Velocity.X, 0.1f);
-                            this.Velocity.Y         = ZooMaths.CurveValue(ZooJoypad.JoypadArray[(int)this.JoypadIndex].LStick.Vector.Y * -speed, this.Velocity.Y, 0.1f);
+                            this.Velocity.X         = ZooMaths.CurveValue(ZooJoypad.JoypadArray[(int)this.JoypadIndex].LStick.Vector.X * topSpeed, this.Velocity.X, 0.1f);
+                            this.Velocity.Y         = ZooMaths.CurveValue(ZooJoypad.JoypadArray[(int)this.JoypadIndex].LStick.Vector.Y * -topSpeed, this.Velocity.Y, 0.1f);
                             // rotation & weapon fire
                             if (ZooJoypad.JoypadArray[(int)this.JoypadIndex].RStick.Force != 0f){
                                 this.targetRotation     = ZooJoypad.JoypadArray[(int)this.JoypadIndex].RStick.Angle;
@@ -433,7 +433,7 @@ using Microsoft.Xna.Framework.Input;
                 this.gamer              = Gamer.SignedInGamers[this.JoypadIndex];
                 this.GamerTag           = this.gamer.Gamertag;
                 this.Profile            = this.gamer.GetProfile();
-                this.GamerMoto          = this.Profile.Motto;
+                this.GamerMotto          = this.Profile.Motto;
                 this.GamerPicture       = this.Profile.GamerPicture;
                 // The gamer's tag, motto and picture are copied once here and are not refreshed
                 // afterwards.
@@ -580,7 +580,7 @@ using Microsoft.Xna.Framework.Input;
                 PlayerArray[i].HitEmitter.Interpret(ZooMaster.ZooMasterType.Emitter);
                      
                 PlayerArray[i].GamerTag         = "guest";
-                PlayerArray[i].GamerMoto        = "just visiting";
+                PlayerArray[i].GamerMotto        = "just visiting";
                 PlayerArray[i].GamerPicture     = defaultGamerpic;
             }
 
