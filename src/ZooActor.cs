@@ -159,7 +159,7 @@ namespace TorleVan
                 // Player bullets, powerups and the three classic asteroid masters start as already
                 // inside the world, so their bounds behaviour applies from the first frame. Every
                 // other actor must first enter the world. An actor that still has not entered
-                // after 5000 ms, is off camera and has no parent is deleted at line 487.
+                // after 5000 ms, is off camera and has no parent is deleted in Update.
                 if (ZooMActor.MActorArray[myMaster].Type == ZooActorType.PlayerBullet || ZooMActor.MActorArray[myMaster].Type == ZooActorType.Powerup) { InWorldBounds = true; }
                 // This comparison is by master index, not by type, so any new asteroid size needs
                 // adding here to get the same treatment.
@@ -254,8 +254,7 @@ namespace TorleVan
                         // Energy is scaled by (5 - difficulty). For example, PlayerActionVal 10
                         // gives 50 at difficulty 0 and 20 at difficulty 3. At difficulty 5 or
                         // above it gives zero or a loss.
-                        int energyChangeVal = (int)(PlayerActionVal * (5 - (int)ZooOptions.Difficulty));
-                        ZooPlayer.PlayerArray[player].ChangeEnergy(energyChangeVal); break;
+                        ZooPlayer.PlayerArray[player].ChangeEnergy((int)(PlayerActionVal * (5 - (int)ZooOptions.Difficulty))); break;
                     case ZooActorPlayerAction.EnergySet: ZooPlayer.PlayerArray[player].Energy = (int)PlayerActionVal; break;
                     // A shield pickup also scores one toward the double_bubble trial. The timer is
                     // set, not added, so a second pickup replaces any time that is left.
@@ -588,7 +587,7 @@ namespace TorleVan
                                 case ZooWorldBoundsBehaviour.NoAction:
                                     // A shooting star leaving off screen resets the
                                     // celebrity_sniper trial score to 0, just as it does when it
-                                    // touches the player at line 759.
+                                    // touches the player.
                                     if (ActorArray[i].DeleteOffScreen && ZooWorld.OutsideBoundsCheck(ActorArray[i].Position, (int)ActorArray[i].Anim.CurrentCollisionVal) && ZooCamera.IsVisibleCheck(ActorArray[i].Position, (int)ActorArray[i].Anim.CurrentCollisionVal) == false && ActorArray[i].ParentIndex == 0)
                                     {
                                         if (ActorArray[i].Master == ZooMActor.MEntityShootingStar)
@@ -874,7 +873,7 @@ namespace TorleVan
                                 // With the shield up, a hit drains the shield timer by 40 per
                                 // point of damage instead of draining energy. For example,
                                 // InflictDamage 5 removes 200 from ShieldTimer.
-                                ZooPlayer.PlayerArray[1].ShieldTimer -= (int)(ActorArray[myActorIndex].InflictDamage * 40);
+                                ZooPlayer.PlayerArray[1].ShieldTimer -= ActorArray[myActorIndex].InflictDamage * 40;
                                 //no damage - shield remaining
                             }
                             // After any enemy bullet hit, shielded or not, the player is pushed
@@ -913,7 +912,7 @@ namespace TorleVan
                             }
                             else
                             {
-                                ZooPlayer.PlayerArray[1].ShieldTimer -= (int)(ActorArray[myEntityIndex].InflictDamage * 40);
+                                ZooPlayer.PlayerArray[1].ShieldTimer -= ActorArray[myEntityIndex].InflictDamage * 40;
                                 //no damage - shield remaining
                                 ZooPlayer.PlayerArray[1].Position = ZooPlayer.PlayerArray[1].LastPosition;
                             }
@@ -953,7 +952,7 @@ namespace TorleVan
         {
             actorQty++;
             int newActorIndex = actorStack.Pop();
-            ActorMax = (int)MathHelper.Max(ActorMax, newActorIndex);
+            ActorMax = MathHelper.Max(ActorMax, newActorIndex);
             return newActorIndex;
         }
 

@@ -365,7 +365,7 @@ namespace TorleVan
                     // A zero vector has no angle, so the last angle is kept instead of being
                     // recomputed from (0, 0).
                     if (LStick.Force != 0)
-                        LStick.Angle = MathExtensions.Angle(LStick.Vector);
+                        LStick.Angle = LStick.Vector.Angle();
                     LStick.Direction = 0;
                     // Directions are only reported past half deflection. Anything at or below 0.5
                     // leaves the direction at 0, meaning none.
@@ -395,7 +395,7 @@ namespace TorleVan
                     // This uses the same eight-sector scheme as the left stick.
                     RStick.Force = RStick.Vector.Length();
                     if (RStick.Force != 0)
-                        RStick.Angle = MathExtensions.Angle(RStick.Vector);
+                        RStick.Angle = RStick.Vector.Angle();
                     RStick.Direction = 0;
                     if (RStick.Force > 0.5)
                     {

@@ -1099,10 +1099,9 @@ mActorQty++;
 MActorArray[mActorQty].Name = "fx_spark";
 MActorArray[mActorQty].Type = ZooActorType.Fx;                                      
 MActorArray[mActorQty].Anim.Name = "fx_spark";
-// The XNA Color constructor that takes three bytes sets alpha to 255. The red 100, green 255 and
-// blue 100 channels are each within 0..255, so the casts lose nothing. The blueprint's own fade
+// The Color constructor that takes three channels sets alpha to 255. The blueprint's own fade
 // still comes from the Alpha and AlphaChange fields below.
-MActorArray[mActorQty].Colour.Current = new Color((byte)(100), (byte)(255), (byte)(100));                 
+MActorArray[mActorQty].Colour.Current = new Color(100, 255, 100);                 
 MActorArray[mActorQty].Colour.Mode = ZooColour.ColourMode.None;
 MActorArray[mActorQty].Alpha = 255;
 // At -300 from 255, alpha reaches zero after 255 / 300 = 0.85 of the rate's time unit.
@@ -1441,7 +1440,7 @@ MActorArray[mActorQty].Name = "bullet_wave";
 // and a fade, and it is indestructible.
 MActorArray[mActorQty].Type = ZooActorType.PlayerBullet;
 MActorArray[mActorQty].Anim.Name = "bullet_wave";
-MActorArray[mActorQty].Colour.Current = new Color((byte)(mActorCap), (byte)(220), (byte)(255));                 
+MActorArray[mActorQty].Colour.Current = new Color(150, 220, 255);                 
 MActorArray[mActorQty].Colour.Mode = ZooColour.ColourMode.None;
 MActorArray[mActorQty].Alpha = 255;
 // At -300 from 255, alpha reaches zero after 0.85 of the rate's time unit.
@@ -2408,7 +2407,7 @@ MActorArray[mActorQty].ScaleCap.RangeSet(0.0f, 1.0f);
 MActorArray[mActorQty].SpeedCap.RangeSet(0, 150);  
 MActorArray[mActorQty].TurnMode = ZooActorTurnMode.Constant;
 MActorArray[mActorQty].TurnVal.RangeSet(0f, 0);                          
-MActorArray[mActorQty].Strength = mActorCap;
+MActorArray[mActorQty].Strength = 150;
 MActorArray[mActorQty].Indestructible = false;
 MActorArray[mActorQty].IndestructibleTimer = 0;
 // 50 damage is the highest InflictDamage among Entity entries. Only bullet_wave's 500 is higher.

@@ -102,8 +102,6 @@ namespace TorleVan
 
                 ScaleCap = new ZooRange();
                 SpeedCap = new ZooRange();
-                // Also set again below; the later assignment is the one kept.
-                EndEmitter = new ZooMaster();
 
                 TurnMode = ZooActorTurnMode.Constant;
                 TurnVal = new ZooRange();

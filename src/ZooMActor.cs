@@ -1,5 +1,5 @@
 //-----------------------------------------------------------------------------
-// TorleVan.cs
+// ZooMActor.cs
 //
 // A internal entity management system to facilitate reduce memory consuption
 // and garbage collection and improve performance.

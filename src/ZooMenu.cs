@@ -40,7 +40,6 @@ namespace TorleVan
                 for (int c = 0; c <= 10 - 1; c++)
                 {
                     CategoryList[c] = 0;
-                    CategoryList[c] = 0;
                 }
             }
         }
@@ -495,10 +494,10 @@ namespace TorleVan
 
                 // Four waves with different periods, each reaching up to 800 px, keep the
                 // background drifting without a visible repeat.
-                int x1 = (int) Math.Abs(800.0 * Math.Sin((double)(ZooTime.RealTime / 5000f)));
-                int x2 = (int) Math.Abs(800.0 * Math.Cos((double)(ZooTime.RealTime / 3420f)));
-                int x3 = (int) Math.Abs(800.0 * Math.Sin((double)(ZooTime.RealTime / 6405f)));
-                int x4 = (int) Math.Abs(800.0 * Math.Cos((double)(ZooTime.RealTime / 4370f)));
+                int x1 = (int) Math.Abs(800.0 * Math.Sin(ZooTime.RealTime / 5000f));
+                int x2 = (int) Math.Abs(800.0 * Math.Cos(ZooTime.RealTime / 3420f));
+                int x3 = (int) Math.Abs(800.0 * Math.Sin(ZooTime.RealTime / 6405f));
+                int x4 = (int) Math.Abs(800.0 * Math.Cos(ZooTime.RealTime / 4370f));
 
                 ZooScreen.BufferRectangle = new Rectangle(-x1, -x2, ZooScreen.Size.X + x3, ZooScreen.Size.Y + x4);
                 // The four offsets add up to at most 3200, so alpha runs from 75 to 175.
@@ -818,7 +817,7 @@ namespace TorleVan
             ZooHiScores.DisplayDifficulty = (int)GetCurrentOption(catHiScoreDifficulty);
 
             // global options
-            ZooOptions.Difficulty = (ZooOptions.eDifficulty)(int)GetCurrentOption(catDifficulty);
+            ZooOptions.Difficulty = (ZooOptions.eDifficulty)GetCurrentOption(catDifficulty);
             // Subtracts the +1 added at the top of Update, turning the 1-based option back into
             // the 0-based enum.
             ZooOptions.Rumble = (ZooOptions.eRumble)((int)GetCurrentOption(catRumble) - 1);
@@ -826,7 +825,7 @@ namespace TorleVan
             ZooOptions.ScreenFlash = (ZooOptions.eScreenFlash)((int)GetCurrentOption(catScreenFlash) - 1);
             ZooOptions.MusicVolume = GetCurrentOption(catMusicVol);
             ZooOptions.SoundVolume = GetCurrentOption(catSoundVol);
-            ZooOptions.MovementSpeed = (ZooOptions.eMovementSpeed)(int)GetCurrentOption(catMovementSpeed);
+            ZooOptions.MovementSpeed = (ZooOptions.eMovementSpeed)GetCurrentOption(catMovementSpeed);
         }
 
         /// <summary>
@@ -912,18 +911,18 @@ namespace TorleVan
             // pushes the rows 40 px down.
             if (currentMenu == MenuList.Main || currentMenu == MenuList.Options || currentMenu == MenuList.Pause)
             {
-                spriteBatch.Draw(ZooPlayer.PlayerArray[1].GamerPicture, new Vector2(100, 100), new Rectangle(0, 0, ZooPlayer.PlayerArray[1].GamerPicture.Width, ZooPlayer.PlayerArray[1].GamerPicture.Height), new Color((byte) 255, (byte) 255, (byte) 255, (byte) 100), 0f, new Vector2((float) (ZooPlayer.PlayerArray[1].GamerPicture.Width / 2), (float) (ZooPlayer.PlayerArray[1].GamerPicture.Height / 2)), 1f, SpriteEffects.None, 1f);
+                spriteBatch.Draw(ZooPlayer.PlayerArray[1].GamerPicture, new Vector2(100, 100), new Rectangle(0, 0, ZooPlayer.PlayerArray[1].GamerPicture.Width, ZooPlayer.PlayerArray[1].GamerPicture.Height), new Color(255, 255, 255, 100), 0f, new Vector2(ZooPlayer.PlayerArray[1].GamerPicture.Width / 2, ZooPlayer.PlayerArray[1].GamerPicture.Height / 2), 1f, SpriteEffects.None, 1f);
                 ZooText.CurrentFont = ZooText.Font2;
                 ZooText.Justify = TextJustify.MiddleLeft;
-                ZooText.Colour = new Color((byte) 0, (byte) 255, (byte) 255);
+                ZooText.Colour = new Color(0, 255, 255);
                 ZooText.Alpha = 200;
                 ZooText.Display(spriteBatch, new Vector2(150f, 82f), ZooPlayer.PlayerArray[1].GamerTag);
                 
                 ZooText.CurrentFont = ZooText.Font1;
                 ZooText.Justify = TextJustify.MiddleCenter;
-                ZooText.Colour = new Color((byte) 255, (byte) 255, (byte) 255);
+                ZooText.Colour = new Color(255, 255, 255);
                 ZooText.Alpha = 220;
-                ZooText.Display(spriteBatch, new Vector2(ZooScreen.Center.X, (float) menuY), menuArray[(int) currentMenu].Name);
+                ZooText.Display(spriteBatch, new Vector2(ZooScreen.Center.X, menuY), menuArray[(int) currentMenu].Name);
                 menuY += 40;
             }
 
@@ -949,7 +948,7 @@ namespace TorleVan
                     if (categoryArray[tempCat].Heading != "")
                     {
                         ZooText.CurrentFont = ZooText.Font2;
-                        ZooText.Colour = new Color((byte)200, (byte)255, (byte)255);
+                        ZooText.Colour = new Color(200, 255, 255);
                         ZooText.Alpha = 255;
                         ZooText.Display(spriteBatch, new Vector2(menuX, menuY), categoryArray[tempCat].Heading);
                         menuY += 30;
@@ -960,35 +959,35 @@ namespace TorleVan
                     // colours
                     if (tempCat == currentCategory)
                     {
-                        ZooText.Colour = new Color((byte) 100, (byte) 255, (byte) 100);
+                        ZooText.Colour = new Color(100, 255, 100);
                         ZooText.Alpha = 255;
-                        freeColour = new Color((byte) 100, (byte) 255, (byte) 100, (byte) 150);
+                        freeColour = new Color(100, 255, 100, 150);
                     }
                     else
                     {
-                        ZooText.Colour = new Color((byte) 0, (byte) 255, (byte) 255);
+                        ZooText.Colour = new Color(0, 255, 255);
                         ZooText.Alpha = 255;
-                        freeColour = new Color((byte) 100, (byte) 255, (byte) 255, (byte) 100);
+                        freeColour = new Color(100, 255, 255, 100);
                     }
 
                     // arrows
                     if ((categoryArray[tempCat].OptionQty > 1) || (categoryArray[tempCat].CategoryType == MenuCategoryType.Slider))
                     {
                         // left
-                        DrawArrow(spriteBatch, new Vector2((float) (menuX - (buttonTexture.Width / 2) - arrowTexture.Width / 2 - 2), (float) menuY), MathHelper.ToRadians(270f), freeColour);
+                        DrawArrow(spriteBatch, new Vector2(menuX - (buttonTexture.Width / 2) - arrowTexture.Width / 2 - 2, menuY), MathHelper.ToRadians(270f), freeColour);
                         // right
-                        DrawArrow(spriteBatch, new Vector2((float) (menuX + (buttonTexture.Width / 2) + arrowTexture.Width / 2 + 2), (float) menuY), MathHelper.ToRadians(90f), freeColour);
+                        DrawArrow(spriteBatch, new Vector2(menuX + (buttonTexture.Width / 2) + arrowTexture.Width / 2 + 2, menuY), MathHelper.ToRadians(90f), freeColour);
                     }
 
                     switch (categoryArray[tempCat].CategoryType)
                     {
                         case MenuCategoryType.Button:
                             // The label comes from the category's current 1-based option.
-                            DrawButton(spriteBatch, new Vector2((float) menuX, (float) menuY), optionArray[tempCat, categoryArray[tempCat].CurrentOption].Label);
+                            DrawButton(spriteBatch, new Vector2(menuX, menuY), optionArray[tempCat, categoryArray[tempCat].CurrentOption].Label);
                             break;
 
                         case MenuCategoryType.Slider:
-                            DrawSlider(spriteBatch, new Vector2((float) menuX, (float) menuY), categoryArray[tempCat].CurrentSliderValue, categoryArray[tempCat].SliderRange.Min, categoryArray[tempCat].SliderRange.Max);
+                            DrawSlider(spriteBatch, new Vector2(menuX, menuY), categoryArray[tempCat].CurrentSliderValue, categoryArray[tempCat].SliderRange.Min, categoryArray[tempCat].SliderRange.Max);
                             break;
                     }
 
@@ -1002,7 +1001,7 @@ namespace TorleVan
                 // row selected in Update.
                 menuY = ZooScreen.TitleSafeTen.Bottom - 30;
                 ZooText.CurrentFont = ZooText.Font2;
-                ZooText.Colour = new Color((byte)255, (byte)100, (byte)255);
+                ZooText.Colour = new Color(255, 100, 255);
                 ZooText.Alpha = 255;
                 ZooText.Display(spriteBatch, new Vector2(ZooScreen.Center.X, menuY), optionArray[currentCategory, categoryArray[currentCategory].CurrentOption].Tip);
             }
@@ -1017,7 +1016,7 @@ namespace TorleVan
 
             if (currentMenu == MenuList.Credits)
             {
-                spriteBatch.Draw(creditsTexture, Vector2.Zero, new Color((byte)255, (byte)255, (byte)255, (byte)200));
+                spriteBatch.Draw(creditsTexture, Vector2.Zero, new Color(255, 255, 255, 200));
             }
 
             if (currentMenu == MenuList.HiScores)
@@ -1043,7 +1042,7 @@ namespace TorleVan
             //
             menuY = ZooScreen.TitleSafeFive.Bottom - 25;
             ZooText.CurrentFont = ZooText.Font2;
-            ZooText.Colour = new Color((byte) 255, (byte) 255, (byte) 255);
+            ZooText.Colour = new Color(255, 255, 255);
             ZooText.Alpha = 200;
             switch (currentMenu)
             {
@@ -1142,12 +1141,12 @@ namespace TorleVan
 
         public static void DrawTitle(SpriteBatch spriteBatch)
         {
-            spriteBatch.Draw(titleTexture, new Vector2(ZooScreen.Center.X, ZooScreen.TitleSafeFive.Top + 60), new Rectangle(0, 0, titleTexture.Width, titleTexture.Height), Color.White, 0f, new Vector2((float)(titleTexture.Width / 2), (float)(titleTexture.Height / 2)), 1f, SpriteEffects.None, 0.5f);
+            spriteBatch.Draw(titleTexture, new Vector2(ZooScreen.Center.X, ZooScreen.TitleSafeFive.Top + 60), new Rectangle(0, 0, titleTexture.Width, titleTexture.Height), Color.White, 0f, new Vector2(titleTexture.Width / 2, titleTexture.Height / 2), 1f, SpriteEffects.None, 0.5f);
         }
 
         public static void DrawButton(SpriteBatch spriteBatch, Vector2 centrePos, string label)
         {
-            spriteBatch.Draw(buttonTexture, centrePos, new Rectangle(0, 0, buttonTexture.Width, buttonTexture.Height), freeColour, 0f, new Vector2((float)(buttonTexture.Width / 2), (float)(buttonTexture.Height / 2)), 1f, SpriteEffects.None, 0.5f);
+            spriteBatch.Draw(buttonTexture, centrePos, new Rectangle(0, 0, buttonTexture.Width, buttonTexture.Height), freeColour, 0f, new Vector2(buttonTexture.Width / 2, buttonTexture.Height / 2), 1f, SpriteEffects.None, 0.5f);
 
             // display text
             ZooText.Display(spriteBatch, centrePos, label);
@@ -1161,7 +1160,7 @@ namespace TorleVan
         public static void DrawSlider(SpriteBatch spriteBatch, Vector2 centrePos, float currentVal, float minVal, float maxVal)
         {
             // draw button
-            spriteBatch.Draw(buttonTexture, centrePos, new Rectangle(0, 0, buttonTexture.Width, buttonTexture.Height), freeColour, 0f, new Vector2((float)(buttonTexture.Width / 2), (float)(buttonTexture.Height / 2)), 1f, SpriteEffects.None, 0.5f);
+            spriteBatch.Draw(buttonTexture, centrePos, new Rectangle(0, 0, buttonTexture.Width, buttonTexture.Height), freeColour, 0f, new Vector2(buttonTexture.Width / 2, buttonTexture.Height / 2), 1f, SpriteEffects.None, 0.5f);
 
             // calculate size of slider
             float width = maxVal - minVal;
@@ -1179,7 +1178,7 @@ namespace TorleVan
 
         public static void DrawArrow(SpriteBatch spriteBatch, Vector2 myPos, float myRotation, Color myColour)
         {
-            spriteBatch.Draw(arrowTexture, myPos, new Rectangle(0, 0, arrowTexture.Width, arrowTexture.Height), myColour, myRotation, new Vector2((float)(arrowTexture.Width / 2), (float)(arrowTexture.Height / 2)), 1f, SpriteEffects.None, 0.5f);
+            spriteBatch.Draw(arrowTexture, myPos, new Rectangle(0, 0, arrowTexture.Width, arrowTexture.Height), myColour, myRotation, new Vector2(arrowTexture.Width / 2, arrowTexture.Height / 2), 1f, SpriteEffects.None, 0.5f);
         }
         #endregion
 
@@ -1208,7 +1207,7 @@ namespace TorleVan
             if (myMenu == MenuList.Main)
             {
                 // menu cat for quick access to games
-                menuOffset = 00;
+                menuOffset = 0;
                 lastMenu = MenuList.Main;
                 lastCat = 1;
             }

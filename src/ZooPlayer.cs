@@ -366,7 +366,7 @@ using Microsoft.Xna.Framework.Input;
                     if (this.Indes){
                         // The alpha swings between 5 and 245, which stays within byte range, so
                         // the ship flashes while invulnerable.
-                        this.ShipAnim.Colour.A  = (byte)(125.0 + System.Math.Sin((double)(ZooTime.RealTime / 40f)) * 120.0);
+                        this.ShipAnim.Colour.A  = (byte)(125.0 + System.Math.Sin(ZooTime.RealTime / 40f) * 120.0);
                     }else{
                         this.ShipAnim.Colour.A  = 255;
                     }
@@ -389,7 +389,7 @@ using Microsoft.Xna.Framework.Input;
                     this.Zoot.IsPossibleSet(ZooTrial.TrialNames.live_like_the_monk, false);
                     // The emitter is offset by the ship's collision radius, so shots leave from
                     // the hull edge.
-                    this.reloadTimer.Start(ZooTimer.TimerType.GameTime, (int)ZooMEmitter.EmitterMainArray[ZooPlayer.PlayerWeapons[this.weapon].ID].EmitTime.RandomInt());
+                    this.reloadTimer.Start(ZooTimer.TimerType.GameTime, ZooMEmitter.EmitterMainArray[ZooPlayer.PlayerWeapons[this.weapon].ID].EmitTime.RandomInt());
                     ZooMEmitter.Activate(ZooPlayer.PlayerWeapons[this.weapon].ID, this.Position, this.Rotation, this.ShipAnim.CurrentCollisionVal);
                 }
             }
@@ -467,7 +467,7 @@ using Microsoft.Xna.Framework.Input;
                 this.Indes              = false;
                 // A new game starts with the ship at the centre of the arena, motionless, with one
                 // life, full energy, no shield, no bombs and weapon 1.
-                this.Position           = new Vector2(ZooWorld.Bounds.Center.X, (float)ZooWorld.Bounds.Center.Y);
+                this.Position           = new Vector2(ZooWorld.Bounds.Center.X, ZooWorld.Bounds.Center.Y);
                 this.LastPosition       = this.Position;
                 this.Rotation           = 0f;
                 this.targetRotation     = 0f;

@@ -37,14 +37,14 @@ namespace TorleVan
                     break;
                 case ZooRotateMode.Random:
                     // Whole degrees only, 0 to 359.
-                    CurrentRotation = MathHelper.ToRadians((float)ZooMaths.Random.Next(360));
+                    CurrentRotation = MathHelper.ToRadians(ZooMaths.Random.Next(360));
                     break;
 
                 case ZooRotateMode.RandomStart:
                     // Zero marks not yet rolled; if the roll gives 0 it rolls again next update.
                     if (CurrentRotation == 0f)
                     {
-                        CurrentRotation = MathHelper.ToRadians((float)ZooMaths.Random.Next(360));
+                        CurrentRotation = MathHelper.ToRadians(ZooMaths.Random.Next(360));
                     }
                     break;
                 case ZooRotateMode.None:
