@@ -224,7 +224,7 @@ namespace TorleVan
             {
                 // Draw sets its own font, colour and alpha because ZooText and ZooVLine keep
                 // shared state that game drawing may have left changed.
-                ZooText.CurrentFont = 0; // required for debug display
+                ZooText.CurrentFont = ZooText.Font0; // required for debug display
                 ZooText.Colour = new Color(255, 255, 255);
                 ZooText.Alpha = 255;
                 ZooVLine.Anim.AnimSet(ZooMAnim.FindId("vector"));

@@ -8,8 +8,6 @@ namespace TorleVan
     /// <summary>
     /// The core of play: starts a run in the current mode, spawns through the emitters, counts
     /// levels, kills, hits and trials, draws the world extras and the HUD, and ranks the result.
-    /// Where the rest of the code shows no rule (spawn pacing, levels, lives, drops, bounds), the
-    /// plainest rule is taken and said in a comment.
     /// </summary>
     public static class ZooGame
     {

@@ -51,8 +51,8 @@ namespace TorleVan
 
         static ZooHiScores()
         {
-            DisplayGameMode = 1;
-            DisplayDifficulty = 2;
+            DisplayGameMode = (int)ZooGame.ZooGameMode.MainGame;
+            DisplayDifficulty = (int)ZooOptions.eDifficulty.Normal;
 
             // The index order is [mode, difficulty, rank]. There are 11 modes and 5 difficulties.
             // Ranks run from 1 to 10, and slot 0 of each table is stored and saved but never
@@ -205,25 +205,25 @@ namespace TorleVan
             // Heading rows are 40 px apart. The table starts 45 px below the last heading.
             int y = 150;
 
-            ZooText.Display(spriteBatch, new Vector2(ZooScreen.Center.X, (float)y), "high scores");
+            ZooText.Display(spriteBatch, new Vector2(ZooScreen.Center.X, y), "high scores");
 
             y += 40;
 
             ZooText.Colour = new Color(100, 255, 255);
             ZooText.Alpha = 200;
 
-            ZooText.Display(spriteBatch, new Vector2(ZooScreen.Center.X, (float)y), "game mode: " + ZooGame.ModeName[DisplayGameMode]);
+            ZooText.Display(spriteBatch, new Vector2(ZooScreen.Center.X, y), "game mode: " + ZooGame.ModeName[DisplayGameMode]);
 
             y += 40;
 
             ZooText.Colour = new Color(255, 100, 255);
             ZooText.Alpha = 200;
 
-            ZooText.Display(spriteBatch, new Vector2(ZooScreen.Center.X, (float)y), "difficulty: " + ZooOptions.DifficultyName[DisplayDifficulty]);
+            ZooText.Display(spriteBatch, new Vector2(ZooScreen.Center.X, y), "difficulty: " + ZooOptions.DifficultyName[DisplayDifficulty]);
 
             y += 45;
 
-            DisplayTable(spriteBatch, new Vector2(ZooScreen.Center.X, (float)y), mode, difficulty);
+            DisplayTable(spriteBatch, new Vector2(ZooScreen.Center.X, y), mode, difficulty);
 
             // display controls
 
@@ -233,7 +233,7 @@ namespace TorleVan
             ZooText.Colour = new Color(255, 255, 255);
             ZooText.Alpha = 200;
 
-            ZooText.DisplayButtonA(spriteBatch, new Vector2(140, (float)y), "continue");
+            ZooText.DisplayButtonA(spriteBatch, new Vector2(140, y), "continue");
         }
 
         // display with select
@@ -242,7 +242,7 @@ namespace TorleVan
         {
             int y = 290;
 
-            DisplayTable(spriteBatch, new Vector2(ZooScreen.Center.X, (float)y), DisplayGameMode, DisplayDifficulty);
+            DisplayTable(spriteBatch, new Vector2(ZooScreen.Center.X, y), DisplayGameMode, DisplayDifficulty);
 
             // display controls
 
@@ -252,7 +252,7 @@ namespace TorleVan
             ZooText.Colour = new Color(255, 255, 255);
             ZooText.Alpha = 200;
 
-            ZooText.DisplayButtonB(spriteBatch, new Vector2(1030, (float)y), "back");
+            ZooText.DisplayButtonB(spriteBatch, new Vector2(1030, y), "back");
         }
 
         // display table

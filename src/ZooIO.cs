@@ -13,13 +13,13 @@ namespace TorleVan
         public static float Angle2D(this Microsoft.Xna.Framework.Vector2 myVector)
         {
 
-            return (float)Math.Atan2((double)myVector.X, (double)-myVector.Y);
+            return (float)Math.Atan2(myVector.X, -myVector.Y);
         }
 
         public static float Angle(this Microsoft.Xna.Framework.Vector2 myVector)
         {
 
-            return (float)Math.Atan2((double)myVector.X, (double)myVector.Y);
+            return (float)Math.Atan2(myVector.X, myVector.Y);
         }
     }
 

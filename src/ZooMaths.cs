@@ -212,7 +212,7 @@ namespace TorleVan
 			freeVector2.X = vector1.X - vector2.X;
 			freeVector2.Y = vector1.Y - vector2.Y;
 
-			return (float)freeVector2.Length();
+			return freeVector2.Length();
 		}
 
 
@@ -353,7 +353,7 @@ namespace TorleVan
             // allow to give the angles back to front, so it wraps around zero
             if (min > max)
             {
-                max += MathHelper.ToRadians(360.0f);
+                max += MathHelper.TwoPi;
             }
             return ZooMaths.RandomFloat(min, max);
 
@@ -388,9 +388,7 @@ namespace TorleVan
         public static float GetAngle2D(ref Vector2 vector1, ref Vector2 vector2)
         {
 
-            float ang = (float)Math.Atan2(vector2.X - vector1.X, vector1.Y - vector2.Y);
-
-            return ang;
+            return (float)Math.Atan2(vector2.X - vector1.X, vector1.Y - vector2.Y);
 
         }
 
@@ -404,9 +402,7 @@ namespace TorleVan
         public static float GetAngle(ref Vector2 vector1, ref Vector2 vector2)
         {
 
-            float ang = (float)Math.Atan2(vector2.X - vector1.X, vector2.Y - vector1.Y);
-
-            return ang;
+            return (float)Math.Atan2(vector2.X - vector1.X, vector2.Y - vector1.Y);
 
         }
 

@@ -62,8 +62,6 @@ namespace TorleVan
 		{
 			AutoPlay = false;
 			mediaPlayerStateCheck = false;
-
-			AutoPlay = false;
 			
 			playlistContent = new List<string>();
 			playlistSongs = new List<Song>();
@@ -91,7 +89,6 @@ namespace TorleVan
 				VisualizationTrigger[index].Range = new ZooRange(min, max);
 			}
 
-            // With visualization off, the beat detection in Update never runs.
             MediaPlayer.IsRepeating = false;
 			Volume = 0.9f;
 			

@@ -6,7 +6,6 @@ using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
-using Microsoft.Xna.Framework.Net;
 using Microsoft.Xna.Framework.Storage;
  
 namespace TorleVan
@@ -39,10 +38,6 @@ namespace TorleVan
       // zoo run state variables
       //---------------------------------------------------------------
       private static int    subState        = 0;
-      /// <summary>
-      /// Reused scratch vector, so drawing does not build a new value each frame.
-      /// </summary>
-      private static Vector2 freeVector2 = Vector2.Zero;
 
       //---------------------------------------------------------------
       // sub system objects
@@ -638,9 +633,6 @@ namespace TorleVan
                // GameOverUpdate has run.
                if (subState > 1)
                {
-                  freeVector2.X   = ZooScreen.Center.X;
-                  freeVector2.Y   = ZooScreen.Center.Y - 80;
-
                   spriteBatch.Begin(SpriteBlendMode.AlphaBlend);
                   ZooText.CurrentFont   = ZooText.Font2;
                   ZooText.Colour        = new Color(255, 255, 255);

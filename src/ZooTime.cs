@@ -119,7 +119,7 @@ namespace TorleVan
             realElapsedTime = RealTime - realElapsedTime;
 			
             // setup realTime value for generic usage
-            realTimeValue = (float)realElapsedTime / (float)1000.0f;
+            realTimeValue = (float)realElapsedTime / 1000.0f;
 
 
             // ------------------------------------
@@ -134,7 +134,7 @@ namespace TorleVan
                 gameElapsedTime = GameTime - gameElapsedTime;
 				
 				// setup gameTime value
-                gameTimeValue = (float)gameElapsedTime / (float)1000.0f;
+                gameTimeValue = (float)gameElapsedTime / 1000.0f;
 			}
 			else
 			{

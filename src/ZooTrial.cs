@@ -329,7 +329,7 @@ namespace TorleVan
                         // Green "unlocked" replaces the progress once the challenge is unlocked at
                         // or above the current difficulty. This check comes after the red test, so
                         // it wins over it.
-                        if ((int)ZooPlayer.PlayerArray[1].Zoot.ProgressArray[i].DifficultyUnlocked >= (int)ZooOptions.Difficulty)
+                        if (ZooPlayer.PlayerArray[1].Zoot.ProgressArray[i].DifficultyUnlocked >= ZooOptions.Difficulty)
                             {
                             ZooText.Colour = new Color(0, 255, 0);
                             s = "unlocked";

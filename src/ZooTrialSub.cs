@@ -66,9 +66,9 @@ namespace TorleVan
                 ProgressArray[i].CurrentScore = 0;
             }
 
-            // Trial index 2 is ruled out at every game start. It can only become possible again
+            // runstop_restore is ruled out at every game start. It can only become possible again
             // through IsPossibleSet after GameStart has run.
-            ProgressArray[2].IsPossibleThisGame = false;
+            ProgressArray[(int)ZooTrial.TrialNames.runstop_restore].IsPossibleThisGame = false;
         }
 
         /// <summary>
@@ -267,7 +267,7 @@ namespace TorleVan
         public void IsPossibleSet(ZooTrial.TrialNames zoot, Boolean myFlag)
         {
             // Must be called after GameStart, because GameStart resets every flag to true and
-            // ruling out index 2.
+            // rules out runstop_restore.
             ProgressArray[(int)zoot].IsPossibleThisGame = myFlag;
         }
 
@@ -349,8 +349,7 @@ namespace TorleVan
                             // what Save writes. Each integer is cast straight back to eDifficulty.
                             for (int i = 1; i <= ZooTrial.ZootQty; i++)
                             {
-                                int readvalue = reader.ReadInt();
-                                ProgressArray[i].DifficultyUnlocked = (ZooOptions.eDifficulty)readvalue;
+                                ProgressArray[i].DifficultyUnlocked = (ZooOptions.eDifficulty)reader.ReadInt();
                             }
 
                             reader.Close();
@@ -390,8 +389,7 @@ namespace TorleVan
                             // reads in.
                             for (int i = 1; i <= ZooTrial.ZootQty; i++)
                             {
-                                int writevalue = (int)ProgressArray[i].DifficultyUnlocked;
-                                writer.WriteLine(writevalue.ToString());
+                                writer.WriteLine(((int)ProgressArray[i].DifficultyUnlocked).ToString());
                             }
 
                             writer.Close();

@@ -60,10 +60,6 @@ namespace TorleVan
         
         	Reader.MoveToContent();
    		
-			// ToLower returns a new string, so these lines change nothing.
-			CurrentLineType.ToLower();
-			CurrentElementVal.ToLower();
-			CurrentAttributeVal.ToLower();
 			
             if (Reader.EOF == true)
             {

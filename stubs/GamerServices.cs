@@ -166,9 +166,3 @@ namespace Microsoft.Xna.Framework.GamerServices
         }
     }
 }
-
-// ZooRunState.cs names this namespace; nothing in it is used.
-namespace Microsoft.Xna.Framework.Net
-{
-    internal static class NetPlaceholder { }
-}
