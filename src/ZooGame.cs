@@ -167,8 +167,9 @@ namespace TorleVan
 
             if (CurrentMode == ZooGameMode.TimeAttack && ZooTime.LevelTime >= timeAttackLength)
             {
-                // Time is up: the run ends with its lives left.
+                // Time is up: the run ends with its lives left, and hits no longer count.
                 ZooRunState.CurrentState = ZooRunState.RunState.GameOver;
+                player.Indes = true;
                 return;
             }
 

@@ -109,6 +109,14 @@ namespace MyGame.Tests
                 Play(4100);
                 Assert.Equal(RunState.GameOver, ZooRunState.CurrentState);
                 Assert.Equal(1, player.Lives);
+
+                // The run's score stands: an asteroid on the ship after the end costs nothing.
+                int score = player.Score = 10000;
+                player.ShieldActive = false;
+                ZooMEmitter.Activate(ZooMEmitter.EmitterAsteroidMedium, player.Position, 0f);
+                ZooActor.ActorArray[ZooMEmitter.LastEmitterActor].SpeedSet(0);
+                Step(1);
+                Assert.Equal(score, player.Score);
             });
         }
 
